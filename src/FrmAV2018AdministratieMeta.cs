@@ -310,9 +310,9 @@ namespace AlviVex
             this.Name = "FrmAV2018AdministratieMeta";
             this.Text = "FrmAV2018AdministratieMeta";
             this.Load += new System.EventHandler(this.FrmAV2018AdministratieMeta_Load);
-            this.Controls.SetChildIndex(this.knZendatixSluiten, 0);
-            this.Controls.SetChildIndex(this.knZendatixVervers, 0);
-            this.Controls.SetChildIndex(this.knZendatixNieuw, 0);
+            this.Controls.SetChildIndex(this.knScriptaSluiten, 0);
+            this.Controls.SetChildIndex(this.knScriptaVervers, 0);
+            this.Controls.SetChildIndex(this.knScriptaNieuw, 0);
             this.Controls.SetChildIndex(this.gbActief, 0);
             this.Controls.SetChildIndex(this.tbPatroonNieuw, 0);
             this.Controls.SetChildIndex(this.knUpdateMap, 0);

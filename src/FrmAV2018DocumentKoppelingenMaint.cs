@@ -316,9 +316,9 @@ namespace AlviVex
             this.Name = "FrmAV2018DocumentKoppelingenMaint";
             this.Text = "FrmAV2018DocumentKoppelingenMaint";
             this.Load += new System.EventHandler(this.FrmAV2018DocumentKoppelingenMaint_Load);
-            this.Controls.SetChildIndex(this.knZendatixSluiten, 0);
-            this.Controls.SetChildIndex(this.knZendatixVervers, 0);
-            this.Controls.SetChildIndex(this.knZendatixNieuw, 0);
+            this.Controls.SetChildIndex(this.knScriptaSluiten, 0);
+            this.Controls.SetChildIndex(this.knScriptaVervers, 0);
+            this.Controls.SetChildIndex(this.knScriptaNieuw, 0);
             this.Controls.SetChildIndex(this.gbActief, 0);
             this.Controls.SetChildIndex(this.zendatixLabel1, 0);
             this.Controls.SetChildIndex(this.tbAdministratie, 0);

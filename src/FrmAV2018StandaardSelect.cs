@@ -42,7 +42,7 @@ namespace AlviVex
 
 
 
-        protected override async void knZendatixVervers_Click(object sender, EventArgs e)
+        protected override async void knScriptaVervers_Click(object sender, EventArgs e)
         {
             await vulDGVAsync();
         }

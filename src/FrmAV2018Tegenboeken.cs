@@ -47,7 +47,7 @@ namespace AlviVex
         /// </summary>
         private async void FrmAV2018Tegenboeken_Load(object sender, EventArgs e)
         {
-            knZendatixNieuw.Visible = false;
+            knScriptaNieuw.Visible = false;
 
             await clAV2018MCB.mcbAdministratiesCreate(this, tbAdministratie, ttZendatix, "mcbAdministraties");
             // The helper adds the combo under the given name; the lookup only works if both names
@@ -322,9 +322,9 @@ namespace AlviVex
             this.Name = "FrmAV2018Tegenboeken";
             this.Text = "FrmAV2018Tegenboeken";
             this.Load += new System.EventHandler(this.FrmAV2018Tegenboeken_Load);
-            this.Controls.SetChildIndex(this.knZendatixSluiten, 0);
-            this.Controls.SetChildIndex(this.knZendatixVervers, 0);
-            this.Controls.SetChildIndex(this.knZendatixNieuw, 0);
+            this.Controls.SetChildIndex(this.knScriptaSluiten, 0);
+            this.Controls.SetChildIndex(this.knScriptaVervers, 0);
+            this.Controls.SetChildIndex(this.knScriptaNieuw, 0);
             this.Controls.SetChildIndex(this.zendatixLabel1, 0);
             this.Controls.SetChildIndex(this.tbAdministratie, 0);
             this.Controls.SetChildIndex(this.zendatixLabel2, 0);

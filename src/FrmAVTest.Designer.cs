@@ -165,9 +165,9 @@ namespace AlviVex
             this.Name = "FrmAVTest";
             this.Text = "FrmAVTest";
             this.Shown += new System.EventHandler(this.FrmAVTest_Shown);
-            this.Controls.SetChildIndex(this.knZendatixSluiten, 0);
-            this.Controls.SetChildIndex(this.knZendatixVervers, 0);
-            this.Controls.SetChildIndex(this.knZendatixNieuw, 0);
+            this.Controls.SetChildIndex(this.knScriptaSluiten, 0);
+            this.Controls.SetChildIndex(this.knScriptaVervers, 0);
+            this.Controls.SetChildIndex(this.knScriptaNieuw, 0);
             this.Controls.SetChildIndex(this.zendatixLabel1, 0);
             this.Controls.SetChildIndex(this.tbAdministratie, 0);
             this.Controls.SetChildIndex(this.pnlINV_ANNEX, 0);

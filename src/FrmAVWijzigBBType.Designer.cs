@@ -247,9 +247,9 @@ namespace AlviVex
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmAVWijzigBBType";
             this.Text = "FrmAVWijzigBBType";
-            this.Controls.SetChildIndex(this.knZendatixSluiten, 0);
-            this.Controls.SetChildIndex(this.knZendatixVervers, 0);
-            this.Controls.SetChildIndex(this.knZendatixNieuw, 0);
+            this.Controls.SetChildIndex(this.knScriptaSluiten, 0);
+            this.Controls.SetChildIndex(this.knScriptaVervers, 0);
+            this.Controls.SetChildIndex(this.knScriptaNieuw, 0);
             this.Controls.SetChildIndex(this.knConnect, 0);
             this.Controls.SetChildIndex(this.zendatixLabel1, 0);
             this.Controls.SetChildIndex(this.zendatixLabel2, 0);

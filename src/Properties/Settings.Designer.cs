@@ -12,5 +12,13 @@ namespace AlviVex.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Server=localhost;Database=alvivex;User ID=alvivex;Password=alvivex")]
+        public string MySqlVerbinding {
+            get {
+                return ((string)(this["MySqlVerbinding"]));
+            }
+        }
     }
 }

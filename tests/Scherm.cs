@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AlviVex.Tests
+{
+    /// <summary>
+    /// Runs a test on its own UI thread with a message loop, as the program runs its screens, and
+    /// answers the dialogs the screens open.
+    /// </summary>
+    public static class Scherm
+    {
+        public static void Draai(Func<Task> test)
+        {
+            Exception fout = null;
+            var draad = new Thread(() =>
+            {
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => fout = fout ?? e.Exception;
+                var context = new ApplicationContext();
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                SynchronizationContext.Current.Post(async _ =>
+                {
+                    try { await test(); }
+                    catch (Exception e) { fout = fout ?? e; }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        f.Dispose();
+                    context.ExitThread();
+                }, null);
+                Application.Run(context);
+            });
+            draad.SetApartmentState(ApartmentState.STA);
+            draad.Start();
+            if (!draad.Join(120000))
+                throw new TimeoutException("De test hangt");
+            if (fout != null)
+                throw new Exception("Fout in de test", fout);
+        }
+
+        public static async Task Wacht(Func<bool> voorwaarde, string wat)
+        {
+            for (int i = 0; i < 400 && !voorwaarde(); i++)
+                await Task.Delay(50);
+            if (!voorwaarde())
+                throw new TimeoutException("Wacht op " + wat);
+        }
+
+        /// <summary>
+        /// Waits for a modal dialog, closes it with the given answer and returns its text.
+        /// </summary>
+        public static async Task<string> Beantwoord(DialogResult antwoord)
+        {
+            Form dialoog = null;
+            await Wacht(() => (dialoog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)) != null, "een dialoog");
+            // Mono's message box draws its text itself and keeps it in msgbox_text.
+            object boodschap = dialoog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialoog);
+            string tekst = string.Join(" ", new[] { dialoog.Text, (string)boodschap }.Concat(dialoog.Controls.Cast<Control>().Select(c => c.Text)));
+            dialoog.DialogResult = antwoord;
+            await Wacht(() => !dialoog.Visible, "het sluiten van de dialoog");
+            return tekst;
+        }
+
+        public static T Zoek<T>(Control ouder, string naam) where T : Control
+        {
+            return (T)ouder.Controls.Find(naam, true).Single();
+        }
+    }
+}
