@@ -85,9 +85,8 @@ namespace AlviVex
                 return;
             }
 
-            // Blocks until the links are read. SelectedValue must be set, which knInlezen_Click
-            // checks before calling this method.
-            dtAVDocumentKoppelingen = clAVAdmin.AVKopieerDocumentKoppelingen(cmbAdministraties.SelectedValue.ToString()).Result;
+            // SelectedValue must be set, which knInlezen_Click checks before calling this method.
+            dtAVDocumentKoppelingen = await clAVAdmin.AVKopieerDocumentKoppelingen(cmbAdministraties.SelectedValue.ToString());
             // Overschrijf de columns
             dgvSelect.AutoGenerateColumns = true;
             dgvSelect.DataSource = dtAVDocumentKoppelingen;

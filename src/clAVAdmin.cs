@@ -34,13 +34,23 @@ namespace AlviVex
         private static string AVMessageVorig ="";
         private static string AVMessageHuidig = "";
         /// <summary>
-        /// Placeholder that always returns true after a one millisecond delay. It looks nothing up
-        /// and ignores all of its arguments.
+        /// Looks the contact up by SUB_NR in the given business object of the administration and
+        /// says whether it is there.
         /// </summary>
         public async static Task<bool> AVFindContact(string Admin_Code, string AVObjectName, string SubNr)
         {
-            await Task.Delay(1);
-            return true;
+            if (await clAVAdmin.OpenAdmin(Admin_Code) == false)
+            {
+                return false;
+            }
+            object AVContact = clAVAdmin.AvBusObject(AVObjectName);
+            if (AVContact == null)
+            {
+                return false;
+            }
+            object[] objParams = new object[1];
+            objParams[0] = "SUB_NR = [" + SubNr + "]";
+            return Convert.ToBoolean(AVContact.GetType().InvokeMember("locate", System.Reflection.BindingFlags.InvokeMethod, null, AVContact, objParams));
         }
         /// <summary>
         /// Makes sure the application is running and an administration is active. Returns true when

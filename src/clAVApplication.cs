@@ -413,7 +413,7 @@ namespace AlviVex
 
             if (ScriptaUtil.Program.ScriptaMedewerker || Program.ShowDebugMessages) { Program.DebugMessages.Add("AvOpen, ScriptaCode is geaccepteerd"); }
 
-            Type objClassType = Type.GetTypeFromProgID("avwin.Application");
+            Type objClassType = Environment.GetEnvironmentVariable("AVWIN_APPLICATION") is string standIn ? Type.GetType(standIn) : Type.GetTypeFromProgID("avwin.Application");
             if (objClassType == null)
             {
                 if (Program.ShowDebugMessages || Program.ScriptaMedewerker) { Program.DebugMessages.Add("AvOpen, Er is geen ProgID avwin.Application aangetroffen, waarschijnlijk is AccountView niet als COM server geregistreerd op deze computer"); }

@@ -1,5 +1,3 @@
-using System;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,28 +9,20 @@ namespace AlviVex.Tests
         public void StartRuntHetGenoemdeSchermEnSluitenSluitHet()
         {
             string geopend = null;
-            Exception fout = null;
-            var draad = new Thread(() =>
+            Scherm.OpUiDraad(() =>
             {
-                try
+                var timer = new Timer { Interval = 500 };
+                timer.Tick += (s, e) =>
                 {
-                    var timer = new System.Windows.Forms.Timer { Interval = 500 };
-                    timer.Tick += (s, e) =>
-                    {
-                        timer.Stop();
-                        Form scherm = Application.OpenForms[0];
-                        geopend = scherm.GetType().Name;
-                        Scherm.Zoek<Button>(scherm, "knScriptaSluiten").PerformClick();
-                    };
-                    timer.Start();
-                    Program.Main(new[] { "FrmAVWijzigTaalcode" });
-                }
-                catch (Exception e) { fout = e; }
+                    timer.Stop();
+                    Form scherm = Application.OpenForms[0];
+                    geopend = scherm.GetType().Name;
+                    Scherm.Zoek<Button>(scherm, "knScriptaSluiten").PerformClick();
+                };
+                timer.Start();
+                Program.Main(new[] { "FrmAVWijzigTaalcode" });
             });
-            draad.SetApartmentState(ApartmentState.STA);
-            draad.Start();
-            Assert.True(draad.Join(60000), "Het scherm is niet gesloten");
-            Assert.Null(fout);
+            Assert.Empty(Application.OpenForms);
             Assert.Equal("FrmAVWijzigTaalcode", geopend);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -16,13 +17,47 @@ namespace AlviVex.Tests
     /// </summary>
     public static class Scherm
     {
-        public static void Draai(Func<Task> test)
+        private static readonly BlockingCollection<Action> werk = new BlockingCollection<Action>();
+        private static Exception fout;
+
+        /// <summary>
+        /// Mono's WinForms posts async continuations to the first thread that made a control, so
+        /// every test runs its screens on this one thread.
+        /// </summary>
+        static Scherm()
         {
-            Exception fout = null;
             var draad = new Thread(() =>
             {
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += (s, e) => fout = fout ?? e.Exception;
+                foreach (Action actie in werk.GetConsumingEnumerable())
+                    actie();
+            });
+            draad.IsBackground = true;
+            draad.SetApartmentState(ApartmentState.STA);
+            draad.Start();
+        }
+
+        public static void OpUiDraad(Action actie)
+        {
+            fout = null;
+            var klaar = new ManualResetEventSlim();
+            werk.Add(() =>
+            {
+                try { actie(); }
+                catch (Exception e) { fout = fout ?? e; }
+                klaar.Set();
+            });
+            if (!klaar.Wait(60000))
+                throw new TimeoutException("De test hangt");
+            if (fout != null)
+                throw new Exception("Fout in de test", fout);
+        }
+
+        public static void Draai(Func<Task> test)
+        {
+            OpUiDraad(() =>
+            {
                 var context = new ApplicationContext();
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 SynchronizationContext.Current.Post(async _ =>
@@ -35,12 +70,6 @@ namespace AlviVex.Tests
                 }, null);
                 Application.Run(context);
             });
-            draad.SetApartmentState(ApartmentState.STA);
-            draad.Start();
-            if (!draad.Join(120000))
-                throw new TimeoutException("De test hangt");
-            if (fout != null)
-                throw new Exception("Fout in de test", fout);
         }
 
         public static async Task Wacht(Func<bool> voorwaarde, string wat)

@@ -33,20 +33,22 @@ namespace ZendatixUtil
                 Formulier.Controls.Remove(oud);
                 oud.Dispose();
             }
+            var velden = new string[kol.GetLength(0)];
+            var breedtes = new int[kol.GetLength(0)];
+            for (int i = 0; i < kol.GetLength(0); i++)
+            {
+                velden[i] = kol[i, 0];
+                breedtes[i] = Convert.ToInt32(kol[i, 2]);
+            }
             var mcb = new MultiColumnComboBox
             {
                 Name = mcbNaam,
                 Location = tbVoorbeeld.Location,
                 Width = tbVoorbeeld.Width,
                 TabIndex = tbVoorbeeld.TabIndex,
-                ColumnNames = new string[kol.GetLength(0)],
-                ColumnWidths = new int[kol.GetLength(0)]
+                ColumnNames = velden,
+                ColumnWidths = breedtes
             };
-            for (int i = 0; i < kol.GetLength(0); i++)
-            {
-                mcb.ColumnNames[i] = kol[i, 0];
-                mcb.ColumnWidths[i] = Convert.ToInt32(kol[i, 2]);
-            }
             Formulier.Controls.Add(mcb);
             mcb.BringToFront();
             tt.SetToolTip(mcb, tt.GetToolTip(tbVoorbeeld));

@@ -3,13 +3,13 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Edneeis.Controls
 {
     public class MultiColumnComboBox : ComboBox
     {
-        private string[] columnNames = new string[0];
         private int[] columnWidths = new int[0];
 
         public MultiColumnComboBox()
@@ -22,16 +22,16 @@ namespace Edneeis.Controls
         /// The fields of a row shown in the list, each in the width of ColumnWidths; a width of 0
         /// leaves the field out.
         /// </summary>
-        public string[] ColumnNames
-        {
-            get { return columnNames; }
-            set { columnNames = value; }
-        }
+        public string[] ColumnNames { get; set; } = new string[0];
 
         public int[] ColumnWidths
         {
             get { return columnWidths; }
-            set { columnWidths = value; }
+            set
+            {
+                columnWidths = value;
+                DropDownWidth = Math.Max(Width, value.Sum());
+            }
         }
 
         /// <summary>
@@ -41,15 +41,6 @@ namespace Edneeis.Controls
         {
             DataRowView row = SelectedItem as DataRowView;
             return row == null ? "" : Convert.ToString(row[columnName]);
-        }
-
-        protected override void OnDropDown(EventArgs e)
-        {
-            int width = 0;
-            foreach (int w in columnWidths)
-                width += w;
-            DropDownWidth = Math.Max(Width, width);
-            base.OnDropDown(e);
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
@@ -63,12 +54,12 @@ namespace Edneeis.Controls
                 else
                 {
                     int x = e.Bounds.X;
-                    for (int i = 0; i < columnNames.Length; i++)
+                    for (int i = 0; i < ColumnNames.Length; i++)
                     {
                         if (columnWidths[i] <= 0)
                             continue;
                         Rectangle cell = new Rectangle(x, e.Bounds.Y, columnWidths[i], e.Bounds.Height);
-                        TextRenderer.DrawText(e.Graphics, Convert.ToString(row[columnNames[i]]), e.Font, cell, e.ForeColor,
+                        TextRenderer.DrawText(e.Graphics, Convert.ToString(row[ColumnNames[i]]), e.Font, cell, e.ForeColor,
                             TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                         x += columnWidths[i];
                     }

@@ -1,0 +1,162 @@
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Edneeis.Controls;
+using Xunit;
+
+namespace AlviVex.Tests
+{
+    /// <summary>
+    /// Login, lists and reads through the package's stand-in.
+    /// </summary>
+    public class PakketTests
+    {
+        public PakketTests()
+        {
+            Pakket.Start();
+        }
+
+        private static MultiColumnComboBox Combo(Form scherm, string naam)
+        {
+            return scherm.Controls[naam] as MultiColumnComboBox;
+        }
+
+        [Fact]
+        public void AanmeldenOpentDeSessie()
+        {
+            Scherm.Draai(async () =>
+            {
+                Program.AVGebruiker = "";
+                Task aanmelden = Pakket.MeldAan("admin", "geheim");
+                Assert.True(await clAVApplication.AVApplicatie());
+                await aanmelden;
+                Assert.Equal("ADMIN", Program.AVGebruiker);
+                Assert.NotNull(Program.AVApplicatie);
+            });
+        }
+
+        [Fact]
+        public void FoutWachtwoordToontDeMeldingEnVraagtOpnieuw()
+        {
+            Scherm.Draai(async () =>
+            {
+                Program.AVGebruiker = "";
+                string melding = null;
+                Task stappen = Stappen();
+                async Task Stappen()
+                {
+                    await Pakket.MeldAan("admin", "fout");
+                    melding = await Scherm.Beantwoord(DialogResult.OK);
+                }
+                Assert.False(await clAVApplication.AVApplicatie());
+                await stappen;
+                Assert.Contains("wachtwoord van gebruiker ADMIN is onjuist", melding);
+                Assert.Equal("", Program.AVGebruiker);
+
+                Task opnieuw = Pakket.MeldAan("admin", "geheim");
+                Assert.True(await clAVApplication.AVApplicatie());
+                await opnieuw;
+            });
+        }
+
+        [Fact]
+        public void TegenboekenToontAdministratiesDagboekenBladzijdenEnMutaties()
+        {
+            Scherm.Draai(async () =>
+            {
+                var scherm = new FrmAV2018Tegenboeken();
+                scherm.Show();
+                await Scherm.Wacht(() => Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
+                Combo(scherm, "mcbAdministraties").SelectedIndex = 0;
+                await Scherm.Wacht(() => Combo(scherm, "mcbDagboekNaar")?.Items.Count == 3, "de dagboeken");
+                Assert.Equal(3, Combo(scherm, "mcbDagboekVan").Items.Count);
+                Combo(scherm, "mcbDagboekVan").SelectedValue = "VRK";
+                await Scherm.Wacht(() => Combo(scherm, "mcbDagboekBladzijden")?.Items.Count == 2, "de bladzijden");
+                Combo(scherm, "mcbDagboekBladzijden").SelectedIndex = 1;
+                var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
+                await Scherm.Wacht(() => grid.Rows.Count == 3, "de mutaties");
+                Assert.Equal(new[] { 242.0, -200.0, -42.0 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells["AMOUNT"].Value));
+            });
+        }
+
+        [Fact]
+        public void AdministratieMetaToontCodeNaamEnMap()
+        {
+            Scherm.Draai(async () =>
+            {
+                var scherm = new FrmAV2018AdministratieMeta();
+                scherm.Show();
+                var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
+                await Scherm.Wacht(() => grid.Rows.Count == 3, "de administraties");
+                DataGridViewRow rij = grid.Rows[0];
+                Assert.Equal(new object[] { "A1", "Voorbeeld Handel BV", @"D:\AV\Data\A1" },
+                    new[] { rij.Cells["AdminCode"].Value, rij.Cells["AdminNaam"].Value, rij.Cells["AdminDir"].Value });
+            });
+        }
+
+        [Fact]
+        public void DocumentKoppelingenInlezenVraagtEenAdministratieEnToontDeKoppelingen()
+        {
+            Scherm.Draai(async () =>
+            {
+                var scherm = new FrmAV2018DocumentKoppelingenMaint();
+                scherm.Show();
+                await Scherm.Wacht(() => Combo(scherm, "cmbAdministraties")?.Items.Count == 3, "de administraties");
+                Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
+                Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
+                Assert.Contains("Selecteer een administratie", await melding);
+
+                Combo(scherm, "cmbAdministraties").SelectedValue = "A1";
+                Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
+                var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
+                await Scherm.Wacht(() => grid.Rows.Count == 3, "de documentkoppelingen");
+                Assert.Equal(@"\\server\docs\A1\contract D1001.pdf", grid.Rows[0].Cells["LINK_FILE"].Value);
+            });
+        }
+
+        [Fact]
+        public void CopyContactsEditVultZijnDrieCombos()
+        {
+            Scherm.Draai(async () =>
+            {
+                var scherm = new FrmAVCopyContactsEdit();
+                scherm.Show();
+                await Scherm.Wacht(() => Combo(scherm, "mcbObjects")?.SelectedIndex == 0, "de combo's");
+                Assert.Equal(3, Combo(scherm, "mcbAdminVan").Items.Count);
+                Assert.Equal(3, Combo(scherm, "mcbAdminNaar").Items.Count);
+                Assert.Equal("AR1", Combo(scherm, "mcbObjects").SelectedValue);
+            });
+        }
+
+        [Fact]
+        public void VersieEnLicentieKomenVanHetPakket()
+        {
+            Scherm.Draai(async () =>
+            {
+                Assert.Equal(typeof(avwin.Application).Assembly.GetName().Version.ToString(), await clAVApplication.AVVersieNummer());
+                Assert.Equal("Inloggen niet gelukt, geen licentienaam op kunnen halen", await clAVApplication.AVLicenceName());
+            });
+        }
+
+        [Fact]
+        public void FindContactZoektHetContactOp()
+        {
+            Scherm.Draai(async () =>
+            {
+                Assert.True(await clAVAdmin.AVFindContact("A1", "AR1", "D1001"));
+                Assert.False(await clAVAdmin.AVFindContact("A1", "AR1", "D9999"));
+            });
+        }
+
+        [Fact]
+        public void OnbekendeAdministratieGaatNietOpen()
+        {
+            Scherm.Draai(async () =>
+            {
+                Assert.False(await clAVAdmin.OpenAdmin("ZZ"));
+                Assert.Equal("Administratie ZZ bestaat niet",
+                    Program.AVApplicatie.GetType().GetProperty("msg_last").GetValue(Program.AVApplicatie));
+            });
+        }
+    }
+}
