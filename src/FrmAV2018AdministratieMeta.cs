@@ -125,8 +125,7 @@ namespace AlviVex
                     // and the catch passes over the row as if it were unticked.
                     if ((bool)dgvSelect.Rows[rij].Cells["AdminSelect"].Value == true)
                     {
-                        string oudepad = dgvSelect.Rows[rij].Cells["AdminDir"].Value.ToString() +
-                            Environment.NewLine;
+                        string oudepad = dgvSelect.Rows[rij].Cells["AdminDir"].Value.ToString();
                         // Replace swaps every occurrence, e.g. "D:\AV\Data" with old "D:" and new
                         // "E:" gives "E:\AV\Data". An empty old pattern makes Replace throw, and
                         // the catch then skips the row.

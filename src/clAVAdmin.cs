@@ -413,7 +413,7 @@ namespace AlviVex
                 object[] objParams1 = new object[1];
                 objParams1[0] = BB_TYPE_New;
 
-                if (!clAVApplication.AvSetField(AVProj1, "BB_TYPE", objParams1))
+                if (!clAVApplication.AvSetField(AVProj1, "BB_TYPE", objParams1[0]))
                 {
                     ZendatixMessageBoxNew.Show("Veld BB_Type niet kunnen updaten", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                     return false;
@@ -473,7 +473,7 @@ namespace AlviVex
                 object[] objParams1 = new object[1];
                 objParams1[0] = DocumentLocation;
 
-                if (!clAVApplication.AvSetField(AVProj1, "LINK_FILE" , objParams1))
+                if (!clAVApplication.AvSetField(AVProj1, "LINK_FILE" , objParams1[0]))
                 {
                     ZendatixMessageBoxNew.Show("Veld LINK_FILE niet kunnen updaten", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                     return;

@@ -123,9 +123,9 @@ namespace AlviVex
             // administration object, so the new business object belongs to that administration.
             object AVBoek = AlviVex.Program.AVApplicatie.GetType().InvokeMember("create_object", System.Reflection.BindingFlags.InvokeMethod, null, clAVAdmin.AVAdmin, new object[] { "DJ2" });
             AVBoek.GetType().InvokeMember("record_insert", System.Reflection.BindingFlags.InvokeMethod, null, AVBoek, null);
-            AvSetField(AVBoek, "dj_page.dj_code", new object[] { DJ_CODE });
-            AvSetField(AVBoek, "dj_page.period", new object[] { Periode });
-            AvSetField(AVBoek, "dj_page.hdr_desc", new object[] { Omschrijving });
+            AvSetField(AVBoek, "dj_page.dj_code", DJ_CODE);
+            AvSetField(AVBoek, "dj_page.period", Periode);
+            AvSetField(AVBoek, "dj_page.hdr_desc", Omschrijving);
             Boolean bReturn = (Boolean)AVBoek.GetType().InvokeMember("table_update", System.Reflection.BindingFlags.InvokeMethod, null, AVBoek, null);
             // On a failed update the AccountView reason is shown and recorded before false is
             // returned.
