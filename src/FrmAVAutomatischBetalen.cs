@@ -111,7 +111,7 @@ namespace AlviVex
             // PG_BLK is the block on automatic payment that the write step sends back.
             Formulieren.AddCheckBoxKolom(dgvSelect, "PG_BLK", "Aut", "PG_BLK", 10,"Automatisch betalen geblokkeerd");
             Formulieren.AddTekstKolom(dgvSelect, "Crediteur", "Crediteur", "ACCT_NAME", 100, 0, "", "L", false, true);
-            Formulieren.AddTekstKolom(dgvSelect, "Plaats", "Plaats", "ACCT_CITY", 50, 0, "", "L", false, true);
+            Formulieren.AddTekstKolom(dgvSelect, "Plaats", "Plaats", "CITY", 50, 0, "", "L", false, true);
         }
 
     }

@@ -181,7 +181,7 @@ namespace AlviVex
             Formulieren.AddTekstKolom(this.dgvSelect, "Sub_Nr", "Code", "Sub_Nr", 10, 0, "Wijzig indien gewenst de code voordat tot wegschrijven wordt overgegaan", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(this.dgvSelect, "Acct_Name", "Naam", "Acct_Name", 30, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(this.dgvSelect, "St_Street", "Straat", "St_Street", 30, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(this.dgvSelect, "PostCode", "PC", "PostCode", 10, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(this.dgvSelect, "PostCode", "PC", "POST_CODE", 10, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(this.dgvSelect, "City", "Plaats", "City", 20, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(this.dgvSelect, "PO_BOX", "Postbus", "PO_BOX", 20, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(this.dgvSelect, "PO_CODE", "PC", "PO_CODE", 10, 0, "", "L", false, true, false, false, "");

@@ -76,10 +76,16 @@ namespace ZendatixUtil
     }
 
     /// <summary>
-    /// Grid of the screens; pubSQLDGV holds the query or text the rows came from.
+    /// Grid of the screens; pubSQLDGV holds the query or text the rows came from. It shows the
+    /// columns a screen adds, unless the screen asks for generated ones.
     /// </summary>
     public class ZendatixDataGridView : DataGridView
     {
+        public ZendatixDataGridView()
+        {
+            AutoGenerateColumns = false;
+        }
+
         public string ContextHelpID { get; set; }
         public bool ZendatixVeld { get; set; }
         public string pubSQLDGV { get; set; }
