@@ -155,10 +155,9 @@ namespace AlviVex
             // again.
             if (GesorteerdeKolom != "")
             {
-                ScriptaDataGridViewColumn SC = (ScriptaDataGridViewColumn)dgvSelect.Columns[GesorteerdeKolom];
                 if (dgvSelect.Columns[GesorteerdeKolom].GetType().ToString() == "ScriptaUtil.ScriptaDataGridViewColumn")
                 {
-                    dgvSelect.Sort(SC, GesorteerdeKolomOrder);
+                    dgvSelect.Sort((ScriptaDataGridViewColumn)dgvSelect.Columns[GesorteerdeKolom], GesorteerdeKolomOrder);
                 }
             }
 

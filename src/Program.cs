@@ -17,8 +17,8 @@ namespace AlviVex
         public static bool ShowDebugMessages;
         public static bool ShowMessageBoxes;
         public static bool ScriptaMedewerker;
-        public static string ApplicatiePrefix = "";
-        public static string VestigingString = "";
+        public static string ApplicatiePrefix = Properties.Settings.Default.ApplicatiePrefix;
+        public static string VestigingString = Properties.Settings.Default.VestigingString;
         public static int ScriptaBreedte;
 
         /// <summary>

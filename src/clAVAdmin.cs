@@ -827,10 +827,8 @@ namespace AlviVex
         public async static Task<DataTable> AvKopieerTransact(string Adm_Code, string Acct_nr, string Cost_Code)
         {
 
-            // "System.Integer" is not a .NET type name, so page_nrv and src_type make the column
-            // setup fail.
             string[,] Veldnamen = new string[,]{ { "page_nr", "System.String" },
-                                                    { "page_nrv", "System.Integer" },
+                                                    { "page_nrv", "System.Int32" },
                                                     { "period", "System.String" },
                                                     { "trn_date", "System.DateTime" },
                                                     { "acct_nr", "System.String" },
@@ -846,7 +844,7 @@ namespace AlviVex
                                                     { "rec_id", "System.String" },
                                                     { "dj_code", "System.String" },
                                                     { "proj_code", "System.String" },
-                                                    { "src_type", "System.Integer" },
+                                                    { "src_type", "System.Int32" },
                                                     { "src_id", "System.String" },
                                                     { "adm_code", "System.String" },
                                                     { "vat_amt", "System.Double" }  };

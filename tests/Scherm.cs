@@ -28,8 +28,6 @@ namespace AlviVex.Tests
         {
             var draad = new Thread(() =>
             {
-                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-                Application.ThreadException += (s, e) => fout = fout ?? e.Exception;
                 foreach (Action actie in werk.GetConsumingEnumerable())
                     actie();
             });

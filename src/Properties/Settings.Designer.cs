@@ -20,5 +20,21 @@ namespace AlviVex.Properties {
                 return ((string)(this["MySqlVerbinding"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string ApplicatiePrefix {
+            get {
+                return ((string)(this["ApplicatiePrefix"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string VestigingString {
+            get {
+                return ((string)(this["VestigingString"]));
+            }
+        }
     }
 }
