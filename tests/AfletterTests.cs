@@ -89,14 +89,19 @@ namespace AlviVex.Tests
                 .Invoke(scherm, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[kolom].Index, rij) });
         }
 
-        private async Task<string> Afletter(params int[] rijen)
+        private void Selecteer(params int[] rijen)
         {
             grid.ClearSelection();
             foreach (int rij in rijen)
                 grid.Rows[rij].Selected = true;
+        }
+
+        private async Task<string> Weigering(params int[] rijen)
+        {
+            Selecteer(rijen);
             Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
             Scherm.Zoek<Button>(scherm, "knAfletter").PerformClick();
-            return await Task.WhenAny(melding, Task.Delay(1000)) == melding ? await melding : null;
+            return await melding;
         }
 
         [Fact]
@@ -169,7 +174,8 @@ namespace AlviVex.Tests
                 Rij("R4", -121);
                 Open();
                 await Klik("knToon", "R2", "R3", "R4");
-                Assert.Null(await Afletter(0, 2));
+                Selecteer(0, 2);
+                Scherm.Zoek<Button>(scherm, "knAfletter").PerformClick();
                 await Scherm.Wacht(() => Getoond().SequenceEqual(new[] { "R3" }), "het verbergen van de afgeletterde regels");
                 Assert.Equal(new[] { "4", "0", "4" }, new[] { "R2", "R3", "R4" }.Select(id => Waarde(id, "AVWAfletterNummer")));
             });
@@ -185,9 +191,9 @@ namespace AlviVex.Tests
                 Rij("R3", 242);
                 Open();
                 await Klik("rbAlles", "R1", "R2", "R3");
-                Assert.Contains("Selecteer minimaal 2 regels", await Afletter(1));
-                Assert.Contains("al afgeletterd", await Afletter(0, 1));
-                Assert.Contains("moet 0 zijn", await Afletter(1, 2));
+                Assert.Contains("Selecteer minimaal 2 regels", await Weigering(1));
+                Assert.Contains("al afgeletterd", await Weigering(0, 1));
+                Assert.Contains("moet 0 zijn", await Weigering(1, 2));
                 Assert.Equal(new[] { "3", "0", "0" }, new[] { "R1", "R2", "R3" }.Select(id => Waarde(id, "AVWAfletterNummer")));
 
                 Scherm.Zoek<TextBox>(scherm, "tbRekening").Text = "";
