@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Edneeis.Controls;
 using ScriptaUtil;
 using Xunit;
 
@@ -18,11 +17,6 @@ namespace AlviVex.Tests
         public ContactenTests()
         {
             Pakket.Start();
-        }
-
-        private static MultiColumnComboBox Combo(Form scherm, string naam)
-        {
-            return scherm.Controls[naam] as MultiColumnComboBox;
         }
 
         private static string[] Codes(string tabel, string adm)
@@ -45,10 +39,10 @@ namespace AlviVex.Tests
                 var scherm = new FrmAVAutomatischBetalen();
                 scherm.Show();
                 Scherm.Zoek<Button>(scherm, "knScriptaVervers").PerformClick();
-                await Scherm.Wacht(() => Combo(scherm, "mcbAdminVan")?.Items.Count == 3, "de administraties");
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdminVan")?.Items.Count == 3, "de administraties");
                 Assert.Contains("Kies een administratie", await Klik(scherm, "knScriptaNieuw"));
 
-                Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
+                Scherm.Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
                 Scherm.Zoek<Button>(scherm, "knScriptaNieuw").PerformClick();
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de crediteuren");
@@ -75,15 +69,15 @@ namespace AlviVex.Tests
                 Assert.Contains("Maak eerst verbinding", await Klik(scherm, "knScriptaNieuw"));
 
                 Scherm.Zoek<Button>(scherm, "knScriptaVervers").PerformClick();
-                await Scherm.Wacht(() => Combo(scherm, "mcbObjects")?.Items.Count == 3, "de combo's");
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbObjects")?.Items.Count == 3, "de combo's");
                 Assert.Contains("Kies een tabel", await Klik(scherm, "knScriptaNieuw"));
-                Combo(scherm, "mcbObjects").SelectedValue = "AR1";
+                Scherm.Combo(scherm, "mcbObjects").SelectedValue = "AR1";
                 Assert.Contains("Kies een administratie vanaf en een administratie naar", await Klik(scherm, "knScriptaNieuw"));
-                Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
-                Combo(scherm, "mcbAdminNaar").SelectedValue = "A1";
+                Scherm.Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
+                Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A1";
                 Assert.Contains("verschillende administraties", await Klik(scherm, "knScriptaNieuw"));
 
-                Combo(scherm, "mcbAdminNaar").SelectedValue = "A3";
+                Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A3";
                 string mededeling = null;
                 async Task Mededeling()
                 {
@@ -99,8 +93,8 @@ namespace AlviVex.Tests
                 Assert.Equal(new[] { "D1001", "D1002", "D1003", "D3001" }, Codes("AR1", "A3"));
                 Assert.Equal("Bakkerij De Korenschoof", Pakket.Rijen("AR1", "ADM_CODE = 'A3' and SUB_NR = 'D1001'")[0]["ACCT_NAME"]);
 
-                Combo(scherm, "mcbObjects").SelectedValue = "AK1";
-                Combo(scherm, "mcbAdminNaar").SelectedValue = "A2";
+                Scherm.Combo(scherm, "mcbObjects").SelectedValue = "AK1";
+                Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A2";
                 gesloten = Mededeling();
                 Scherm.Zoek<Button>(scherm, "knScriptaNieuw").PerformClick();
                 await gesloten;
@@ -116,15 +110,15 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAVCopyContactsEdit();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "mcbObjects")?.SelectedIndex == 0, "de combo's");
-                Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbObjects")?.SelectedIndex == 0, "de combo's");
+                Scherm.Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
                 Scherm.Zoek<Button>(scherm, "knInlezenAV").PerformClick();
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de debiteuren");
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells["cbOvernemen"].Value));
                 Assert.Equal("3511AA", grid.Rows[0].Cells["PostCode"].Value);
                 Assert.Contains("Kies nog een administratie", await Klik(scherm, "knWegschrijven"));
-                Combo(scherm, "mcbAdminNaar").SelectedValue = "A3";
+                Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A3";
                 Assert.Contains("Vul de verzamelrekening voor Debiteuren in administratie A3", await Klik(scherm, "knWegschrijven"));
 
                 grid.Rows[0].Cells["Sub_Nr"].Value = "D1001N";

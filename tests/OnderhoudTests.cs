@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Edneeis.Controls;
 using Xunit;
 
 namespace AlviVex.Tests
@@ -16,11 +15,6 @@ namespace AlviVex.Tests
         public OnderhoudTests()
         {
             Pakket.Start();
-        }
-
-        private static MultiColumnComboBox Combo(Form scherm, string naam)
-        {
-            return scherm.Controls[naam] as MultiColumnComboBox;
         }
 
         private static string Veld(string tabel, string filter, string veld)
@@ -65,8 +59,8 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAV2018DocumentKoppelingenMaint();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "cmbAdministraties")?.Items.Count == 3, "de administraties");
-                Combo(scherm, "cmbAdministraties").SelectedValue = "A1";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "cmbAdministraties")?.Items.Count == 3, "de administraties");
+                Scherm.Combo(scherm, "cmbAdministraties").SelectedValue = "A1";
                 Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de documentkoppelingen");
@@ -95,17 +89,17 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAV2018Tegenboeken();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
-                Combo(scherm, "mcbAdministraties").SelectedValue = "A2";
-                await Scherm.Wacht(() => Combo(scherm, "mcbDagboekNaar")?.Items.Count == 3, "de dagboeken");
-                Combo(scherm, "mcbDagboekNaar").SelectedValue = "MEM";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
+                Scherm.Combo(scherm, "mcbAdministraties").SelectedValue = "A2";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekNaar")?.Items.Count == 3, "de dagboeken");
+                Scherm.Combo(scherm, "mcbDagboekNaar").SelectedValue = "MEM";
                 Scherm.Zoek<Button>(scherm, "knTegenboeken").PerformClick();
                 await Scherm.Wacht(() => Pakket.Rijen("DJ2", "ADM_CODE = 'A2' and DJ_CODE = 'MEM'").Length == 2, "de nieuwe bladzijde");
                 Assert.Equal("Testboeking 1", Veld("DJ2", "ADM_CODE = 'A2' and DJ_CODE = 'MEM' and PAGE_NR = 2", "HDR_DESC"));
 
-                Combo(scherm, "mcbDagboekVan").SelectedValue = "MEM";
-                await Scherm.Wacht(() => Combo(scherm, "mcbDagboekBladzijden")?.Items.Count == 2, "de bladzijden van het memoriaal");
-                Assert.Equal("Testboeking 1", Combo(scherm, "mcbDagboekBladzijden").GetItemText(Combo(scherm, "mcbDagboekBladzijden").Items[1]));
+                Scherm.Combo(scherm, "mcbDagboekVan").SelectedValue = "MEM";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekBladzijden")?.Items.Count == 2, "de bladzijden van het memoriaal");
+                Assert.Equal("Testboeking 1", Scherm.Combo(scherm, "mcbDagboekBladzijden").GetItemText(Scherm.Combo(scherm, "mcbDagboekBladzijden").Items[1]));
             });
         }
 
@@ -119,8 +113,8 @@ namespace AlviVex.Tests
                 Task aanmelden = Pakket.MeldAan("admin", "geheim");
                 Scherm.Zoek<Button>(scherm, "knConnect").PerformClick();
                 await aanmelden;
-                await Scherm.Wacht(() => Combo(scherm, "mcbAdministratie")?.Items.Count == 3, "de administraties");
-                Combo(scherm, "mcbAdministratie").SelectedValue = "A1";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministratie")?.Items.Count == 3, "de administraties");
+                Scherm.Combo(scherm, "mcbAdministratie").SelectedValue = "A1";
                 Scherm.Zoek<TextBox>(scherm, "tbPattern").Text = "P1%";
                 Scherm.Zoek<TextBox>(scherm, "tbBBOud").Text = "2";
                 Scherm.Zoek<TextBox>(scherm, "tbBBNieuw").Text = "5";
@@ -160,8 +154,8 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAVTest();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
-                Combo(scherm, "mcbAdministraties").SelectedIndex = 0;
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
+                Scherm.Combo(scherm, "mcbAdministraties").SelectedIndex = 0;
                 Scherm.Zoek<TextBox>(scherm, "tbINVDebiteur").Text = "D1002";
                 Scherm.Zoek<Button>(scherm, "knInvAnnexAan").PerformClick();
                 await Scherm.Wacht(() => Veld("AR1", "ADM_CODE = 'A1' and SUB_NR = 'D1002'", "INV_ANNEX") == "True", "de factuurbijlage");

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Edneeis.Controls;
 using Xunit;
 
 namespace AlviVex.Tests
@@ -14,11 +13,6 @@ namespace AlviVex.Tests
         public PakketTests()
         {
             Pakket.Start();
-        }
-
-        private static MultiColumnComboBox Combo(Form scherm, string naam)
-        {
-            return scherm.Controls[naam] as MultiColumnComboBox;
         }
 
         [Fact]
@@ -66,13 +60,13 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAV2018Tegenboeken();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
-                Combo(scherm, "mcbAdministraties").SelectedIndex = 0;
-                await Scherm.Wacht(() => Combo(scherm, "mcbDagboekNaar")?.Items.Count == 3, "de dagboeken");
-                Assert.Equal(3, Combo(scherm, "mcbDagboekVan").Items.Count);
-                Combo(scherm, "mcbDagboekVan").SelectedValue = "VRK";
-                await Scherm.Wacht(() => Combo(scherm, "mcbDagboekBladzijden")?.Items.Count == 2, "de bladzijden");
-                Combo(scherm, "mcbDagboekBladzijden").SelectedIndex = 1;
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
+                Scherm.Combo(scherm, "mcbAdministraties").SelectedIndex = 0;
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekNaar")?.Items.Count == 3, "de dagboeken");
+                Assert.Equal(3, Scherm.Combo(scherm, "mcbDagboekVan").Items.Count);
+                Scherm.Combo(scherm, "mcbDagboekVan").SelectedValue = "VRK";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekBladzijden")?.Items.Count == 2, "de bladzijden");
+                Scherm.Combo(scherm, "mcbDagboekBladzijden").SelectedIndex = 1;
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de mutaties");
                 Assert.Equal(new[] { 242.0, -200.0, -42.0 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells["AMOUNT"].Value));
@@ -101,12 +95,12 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAV2018DocumentKoppelingenMaint();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "cmbAdministraties")?.Items.Count == 3, "de administraties");
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "cmbAdministraties")?.Items.Count == 3, "de administraties");
                 Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
                 Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
                 Assert.Contains("Selecteer een administratie", await melding);
 
-                Combo(scherm, "cmbAdministraties").SelectedValue = "A1";
+                Scherm.Combo(scherm, "cmbAdministraties").SelectedValue = "A1";
                 Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de documentkoppelingen");
@@ -121,10 +115,10 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAVCopyContactsEdit();
                 scherm.Show();
-                await Scherm.Wacht(() => Combo(scherm, "mcbObjects")?.SelectedIndex == 0, "de combo's");
-                Assert.Equal(3, Combo(scherm, "mcbAdminVan").Items.Count);
-                Assert.Equal(3, Combo(scherm, "mcbAdminNaar").Items.Count);
-                Assert.Equal("AR1", Combo(scherm, "mcbObjects").SelectedValue);
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbObjects")?.SelectedIndex == 0, "de combo's");
+                Assert.Equal(3, Scherm.Combo(scherm, "mcbAdminVan").Items.Count);
+                Assert.Equal(3, Scherm.Combo(scherm, "mcbAdminNaar").Items.Count);
+                Assert.Equal("AR1", Scherm.Combo(scherm, "mcbObjects").SelectedValue);
             });
         }
 

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Edneeis.Controls;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -91,6 +92,14 @@ namespace AlviVex.Tests
             dialoog.DialogResult = antwoord;
             await Wacht(() => !dialoog.Visible, "het sluiten van de dialoog");
             return tekst;
+        }
+
+        /// <summary>
+        /// The combo that Formulieren.MaakMcb put on the screen under this name, once it is there.
+        /// </summary>
+        public static MultiColumnComboBox Combo(Form scherm, string naam)
+        {
+            return scherm.Controls[naam] as MultiColumnComboBox;
         }
 
         public static T Zoek<T>(Control ouder, string naam) where T : Control
