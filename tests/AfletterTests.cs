@@ -46,7 +46,7 @@ namespace AlviVex.Tests
         private static void Rij(string id, double bedrag, bool beginBalans = false, int afletterNummer = 0)
         {
             Sql("insert into " + Tabel + " (AVWRecordID, AVWAdmin, AVWAccount, AVWDatum, AVWAmount, AVWIngelezen, AVWOmschrijving, AVWBeginBalans, AVWAfletterNummer)" +
-                " values (@0, 'A1', '1300', '2024-01-01', @1, true, @0, @2, @3)", id, bedrag, beginBalans, afletterNummer);
+                " values (@0, @1, @2, @3, @4, @5, @0, @6, @7)", id, "A1", "1300", new DateTime(2024, 1, 1), bedrag, true, beginBalans, afletterNummer);
         }
 
         private static string Waarde(string id, string veld)
@@ -111,7 +111,7 @@ namespace AlviVex.Tests
             {
                 Open();
                 await Klik("knInlezenAVW", "A11", "A111", "A13", "A16", "A19");
-                DataRow factuur = Sql("select * from " + Tabel + " where AVWRecordID = 'A13'").Rows[0];
+                DataRow factuur = Sql("select * from " + Tabel + " where AVWRecordID = @0", "A13").Rows[0];
                 Assert.Equal(new object[] { "A1", "1300", "24001", "D1001", new DateTime(2024, 1, 10), 121.00m, true, "Factuur 24001" },
                     new[] { "AVWAdmin", "AVWAccount", "AVWDocument", "AVWSubNr", "AVWDatum", "AVWAmount", "AVWIngelezen", "AVWOmschrijving" }.Select(v => factuur[v]));
 
