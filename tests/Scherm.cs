@@ -13,7 +13,7 @@ using Xunit;
 namespace AlviVex.Tests
 {
     /// <summary>
-    /// Runs a test on its own UI thread with a message loop, as the program runs its screens, and
+    /// Runs each test on the one UI thread, in a message loop as the program runs its screens, and
     /// answers the dialogs the screens open.
     /// </summary>
     public static class Scherm
