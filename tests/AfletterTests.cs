@@ -99,9 +99,7 @@ namespace AlviVex.Tests
         private async Task<string> Weigering(params int[] rijen)
         {
             Selecteer(rijen);
-            Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
-            Scherm.Zoek<Button>(scherm, "knAfletter").PerformClick();
-            return await melding;
+            return await Scherm.KlikMetMelding(scherm, "knAfletter");
         }
 
         [Fact]
@@ -197,13 +195,9 @@ namespace AlviVex.Tests
                 Assert.Equal(new[] { "3", "0", "0" }, new[] { "R1", "R2", "R3" }.Select(id => Waarde(id, "AVWAfletterNummer")));
 
                 Scherm.Zoek<TextBox>(scherm, "tbRekening").Text = "";
-                Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
-                Scherm.Zoek<Button>(scherm, "knInlezenAVW").PerformClick();
-                Assert.Contains("Geef nog een rekeningnummer", await melding);
+                Assert.Contains("Geef nog een rekeningnummer", await Scherm.KlikMetMelding(scherm, "knInlezenAVW"));
                 Scherm.Zoek<TextBox>(scherm, "tbAdministratie").Text = "";
-                melding = Scherm.Beantwoord(DialogResult.OK);
-                Scherm.Zoek<Button>(scherm, "knInlezenAVW").PerformClick();
-                Assert.Contains("Geef nog een administratiecode", await melding);
+                Assert.Contains("Geef nog een administratiecode", await Scherm.KlikMetMelding(scherm, "knInlezenAVW"));
             });
         }
 

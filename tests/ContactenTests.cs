@@ -24,13 +24,6 @@ namespace AlviVex.Tests
             return Pakket.Rijen(tabel, "ADM_CODE = '" + adm + "'").Select(r => r[1].ToString()).OrderBy(c => c).ToArray();
         }
 
-        private static async Task<string> Klik(Form scherm, string knop)
-        {
-            Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
-            Scherm.Zoek<Button>(scherm, knop).PerformClick();
-            return await melding;
-        }
-
         [Fact]
         public void AutomatischBetalenLeestCrediteurenEnSchrijftDeBlokkadeTerug()
         {
@@ -40,7 +33,7 @@ namespace AlviVex.Tests
                 scherm.Show();
                 Scherm.Zoek<Button>(scherm, "knScriptaVervers").PerformClick();
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdminVan")?.Items.Count == 3, "de administraties");
-                Assert.Contains("Kies een administratie", await Klik(scherm, "knScriptaNieuw"));
+                Assert.Contains("Kies een administratie", await Scherm.KlikMetMelding(scherm, "knScriptaNieuw"));
 
                 Scherm.Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
                 Scherm.Zoek<Button>(scherm, "knScriptaNieuw").PerformClick();
@@ -66,16 +59,16 @@ namespace AlviVex.Tests
                 Task<string> uitleg = Scherm.Beantwoord(DialogResult.OK);
                 scherm.Show();
                 Assert.Contains("Maak verbinding met AccountView", await uitleg);
-                Assert.Contains("Maak eerst verbinding", await Klik(scherm, "knScriptaNieuw"));
+                Assert.Contains("Maak eerst verbinding", await Scherm.KlikMetMelding(scherm, "knScriptaNieuw"));
 
                 Scherm.Zoek<Button>(scherm, "knScriptaVervers").PerformClick();
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbObjects")?.Items.Count == 3, "de combo's");
-                Assert.Contains("Kies een tabel", await Klik(scherm, "knScriptaNieuw"));
+                Assert.Contains("Kies een tabel", await Scherm.KlikMetMelding(scherm, "knScriptaNieuw"));
                 Scherm.Combo(scherm, "mcbObjects").SelectedValue = "AR1";
-                Assert.Contains("Kies een administratie vanaf en een administratie naar", await Klik(scherm, "knScriptaNieuw"));
+                Assert.Contains("Kies een administratie vanaf en een administratie naar", await Scherm.KlikMetMelding(scherm, "knScriptaNieuw"));
                 Scherm.Combo(scherm, "mcbAdminVan").SelectedValue = "A1";
                 Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A1";
-                Assert.Contains("verschillende administraties", await Klik(scherm, "knScriptaNieuw"));
+                Assert.Contains("verschillende administraties", await Scherm.KlikMetMelding(scherm, "knScriptaNieuw"));
 
                 Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A3";
                 string mededeling = null;
@@ -117,9 +110,9 @@ namespace AlviVex.Tests
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de debiteuren");
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells["cbOvernemen"].Value));
                 Assert.Equal("3511AA", grid.Rows[0].Cells["PostCode"].Value);
-                Assert.Contains("Kies nog een administratie", await Klik(scherm, "knWegschrijven"));
+                Assert.Contains("Kies nog een administratie", await Scherm.KlikMetMelding(scherm, "knWegschrijven"));
                 Scherm.Combo(scherm, "mcbAdminNaar").SelectedValue = "A3";
-                Assert.Contains("Vul de verzamelrekening voor Debiteuren in administratie A3", await Klik(scherm, "knWegschrijven"));
+                Assert.Contains("Vul de verzamelrekening voor Debiteuren in administratie A3", await Scherm.KlikMetMelding(scherm, "knWegschrijven"));
 
                 grid.Rows[0].Cells["Sub_Nr"].Value = "D1001N";
                 grid.Rows[1].Cells["cbOvernemen"].Value = false;

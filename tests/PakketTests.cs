@@ -96,9 +96,7 @@ namespace AlviVex.Tests
                 var scherm = new FrmAV2018DocumentKoppelingenMaint();
                 scherm.Show();
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "cmbAdministraties")?.Items.Count == 3, "de administraties");
-                Task<string> melding = Scherm.Beantwoord(DialogResult.OK);
-                Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
-                Assert.Contains("Selecteer een administratie", await melding);
+                Assert.Contains("Selecteer een administratie", await Scherm.KlikMetMelding(scherm, "knInlezen"));
 
                 Scherm.Combo(scherm, "cmbAdministraties").SelectedValue = "A1";
                 Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();

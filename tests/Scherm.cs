@@ -95,6 +95,16 @@ namespace AlviVex.Tests
         }
 
         /// <summary>
+        /// Clicks the button and returns the text of the message box it shows, answered with OK.
+        /// </summary>
+        public static async Task<string> KlikMetMelding(Form scherm, string knop)
+        {
+            Task<string> melding = Beantwoord(DialogResult.OK);
+            Zoek<Button>(scherm, knop).PerformClick();
+            return await melding;
+        }
+
+        /// <summary>
         /// The combo that Formulieren.MaakMcb put on the screen under this name, once it is there.
         /// </summary>
         public static MultiColumnComboBox Combo(Form scherm, string naam)

@@ -74,8 +74,7 @@ namespace avwin
         /// </summary>
         public bool login(string user, string password)
         {
-            gebruiker = null;
-            actieveAdmin = null;
+            logout();
             DataRow rij = Gegevens.Tables["USR"].Rows.Cast<DataRow>()
                 .FirstOrDefault(r => string.Equals((string)r["USR_NAME"], user, StringComparison.OrdinalIgnoreCase));
             if (rij == null)
@@ -99,12 +98,13 @@ namespace avwin
         public bool open_admin(string code)
         {
             actieveAdmin = null;
+            DataRow administratie = gebruiker == null ? null : Gegevens.Tables["ADL"].Rows.Find(code);
             if (gebruiker == null)
                 melding = "Niet aangemeld";
-            else if (Gegevens.Tables["ADL"].Rows.Find(code) == null)
+            else if (administratie == null)
                 melding = "Administratie " + code + " bestaat niet";
             else
-                actieveAdmin = new Application { admCode = (string)Gegevens.Tables["ADL"].Rows.Find(code)["ADM_CODE"] };
+                actieveAdmin = new Application { admCode = (string)administratie["ADM_CODE"] };
             return actieveAdmin != null;
         }
 
