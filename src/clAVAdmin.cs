@@ -22,10 +22,11 @@ namespace AlviVex
         public static object AVAdmin = new object();
 
         /// <summary>
-        /// Cached AR1 business object shared by every SetINV_ANNEX call. It is created once and
-        /// then reused, even when a later call passes a different administration code.
+        /// Cached AR1 business object of the administration BO_AR1Admin, reused by SetINV_ANNEX
+        /// calls for that administration; a call for another code creates it anew.
         /// </summary>
         static object BO_AR1;
+        static string BO_AR1Admin;
         /// <summary>
         /// AVMessageVorig and AVMessageHuidig are shared static state between AvAddAlgemeenDetails
         /// and AddAVFields. They collect new package messages for each header row, so running two
@@ -67,6 +68,7 @@ namespace AlviVex
             // administration, not only Admin_Code, causes the early return.
             if (AVAdminX != null && AVAdminX.ToString() != "")// many methods/functions can only be executed when the current admin is knwon, so return true is enough to prevent opneing the admin
             {
+                AVAdmin = AVAdminX;
                 return true;
             }
 
@@ -143,9 +145,9 @@ namespace AlviVex
         /// </summary>
         public async static void SetINV_ANNEX(string Adm_Code, string SUB_NR, bool NewValueInvoiceAnnex)
         {
-            // Opening the administration and creating the object happen only on the first call.
-            // Later calls skip OpenAdmin completely.
-            if (BO_AR1 == null)
+            // Opening the administration and creating the object happen on the first call and
+            // when the administration changes. Later calls for the same one skip OpenAdmin.
+            if (BO_AR1 == null || BO_AR1Admin != Adm_Code)
             {
                 if (await clAVAdmin.OpenAdmin(Adm_Code) == false)
                 {
@@ -154,6 +156,7 @@ namespace AlviVex
                     return;
                 }
                 BO_AR1 = clAVAdmin.AvBusObject("AR1");
+                BO_AR1Admin = Adm_Code;
             }
             object[] objParams = new object[1];
             // The square brackets act as string delimiters in the package's filter syntax. A
@@ -370,9 +373,8 @@ namespace AlviVex
         }
 
         /// <summary>
-        /// Sets BB_TYPE on one project in PJ1. Returns true even when table_update fails or an
-        /// exception is caught. Only an admin failure, a missing object, a missing project or a
-        /// field rejection give false.
+        /// Sets BB_TYPE on one project in PJ1. An admin failure, a missing object, a missing
+        /// project, a field rejection, a rejected commit or a caught exception give false.
         /// </summary>
         public async static Task<bool> AVUpdateBBType(string ADM_CODE, string PROJ_CODE, int BB_TYPE_New)
         {
@@ -419,14 +421,20 @@ namespace AlviVex
                     return false;
                 }
 
-                // The commit result is stored but never checked.
                 bool BBTypeUpdateSucceeded = (bool)AVProj1.GetType().InvokeMember("table_update", System.Reflection.BindingFlags.InvokeMethod, null, AVProj1, null);
+                // A rejected commit shows and records the AccountView reason.
+                if (!BBTypeUpdateSucceeded)
+                {
+                    clAVApplication.AVLastMessage();
+                    return false;
+                }
 
             }
             catch (Exception ex)
             {
                 var AVMessage = Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
                 ZendatixMessageBoxNew.Show("Foutmelding bij updaten bb_type:\r\n" + ex.Message + "\r\nAccountView melding:\r\n" + AVMessage, "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                return false;
             }
 
             return true;
@@ -479,7 +487,12 @@ namespace AlviVex
                     return;
                 }
                 bool BBTypeUpdateSucceeded = (bool)AVProj1.GetType().InvokeMember("table_update", System.Reflection.BindingFlags.InvokeMethod, null, AVProj1, null);
-
+                // A rejected commit is cancelled, and the AccountView reason shown and recorded.
+                if (!BBTypeUpdateSucceeded)
+                {
+                    clAVAdmin.InvokeMethod(AVProj1, "cancel_update");
+                    clAVApplication.AVLastMessage();
+                }
             }
             catch (Exception ex)
             {
@@ -561,9 +574,11 @@ namespace AlviVex
                     clAVAdmin.InvokeMethod(AVObject, "cancel_update");
                     try
                     {
-                        // Throws when the InAV column is missing. The catch then also skips
-                        // recording the AVMessage.
-                        NewDatatable.Rows[i]["InAV"] = false;
+                        // A table without an InAV column still gets its AVMessage or message box.
+                        if (NewDatatable.Columns.Contains("InAV"))
+                        {
+                            NewDatatable.Rows[i]["InAV"] = false;
+                        }
                         var AVmessage = Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
                         if (NewDatatable.Columns.Contains("AVMessage"))
                         {
@@ -645,13 +660,11 @@ namespace AlviVex
 
                     }
                     string AVMessageNieuw = Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
-                    // Appends a message only when msg_last has changed since the last check. Vorig
-                    // is set to the whole collected text rather than to the new message, so a
-                    // later repeat of the same message is appended again.
+                    // Appends a message only when msg_last has changed since the last check.
                     if (AVMessageNieuw != AVMessageVorig)
                     {
                         AVMessageHuidig += AVMessageNieuw;
-                        AVMessageVorig = AVMessageHuidig;
+                        AVMessageVorig = AVMessageNieuw;
                     }
                 }
             }
@@ -717,8 +730,8 @@ namespace AlviVex
             }
 
 
-            // With no records and no debug or staff flag, execution still falls through to the do
-            // loop. The loop then reads one row from a record that is not positioned.
+            // With no records and no debug or staff flag, execution falls through to the loop,
+            // which then adds no row.
             if (AR1Bestaand != true)
             {
                 if (ZendatixUtil.Program.ZendatixMedewerker || Program.ShowDebugMessages)
@@ -730,9 +743,9 @@ namespace AlviVex
                 }
             }
 
-            // A do/while is used because move_first has already positioned on the first record.
-            // move_next returns false after the last record.
-            do
+            // move_first has already positioned on the first record, and move_next returns false
+            // after the last record.
+            while (AR1Bestaand)
             {
   
                 DataRow r = AR1KoppelingContact.NewRow();
@@ -766,7 +779,7 @@ namespace AlviVex
                 AR1KoppelingContact.Rows.Add(r);
 
                 AR1Bestaand = (bool)BovVerzendhisvorig.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, BovVerzendhisvorig, null);
-            } while (AR1Bestaand);
+            }
             // Logs out after every copy. The next call must go through AVApplicatie and OpenAdmin
             // again, and the static AVAdmin then points at a session that has been logged out.
             AVLogOut();
@@ -874,8 +887,8 @@ namespace AlviVex
         }
         public async static Task<DataTable> AvKopieerProjects7(string Adm_Code)
         { // Project version 7.0
-            // CALC_NOTE and CNG_USR are typed as Double. A text value from the package makes the
-            // assignment throw, which the per-field catch then swallows.
+            // CALC_NOTE is typed as Double. A text value from the package makes the assignment
+            // throw, which the per-field catch then swallows.
             string[,] Veldnamen = new string[,]{ {"ACCT_NAME", "System.String"},
                                                  {"ACT_COST", "System.Double"},
                                                  {"ACT_DIFF", "System.Double"},
@@ -891,7 +904,7 @@ namespace AlviVex
                                                  {"CALC_NOTE", "System.Double"}, 
                                                  {"CNG_DATE", "System.DateTime"},
                                                  {"CNG_NR", "System.Int16"},
-                                                 {"CNG_USR", "System.Double"},
+                                                 {"CNG_USR", "System.String"},
                                                  {"COBLI_AMT", "System.Double"},
                                                  {"COST_OBLI", "System.Double"}, 
                                                  {"DTS_CALC", "System.String"},

@@ -16,6 +16,7 @@ namespace AlviVex
     {
         public static List<string> AVMeldingen = new List<string>();
         private static DataTable dtTransact = new DataTable();
+        private static string dtTransactAdmin = "";
 
         /// <summary>
         /// Reads msg_last, and when it is not empty, stores it in AVMeldingen and shows it; an
@@ -138,17 +139,17 @@ namespace AlviVex
         {
             await dtTransactCreate(Adm_Code);
             // Single quotes are doubled so a code such as O'Brien stays a literal in the
-            // DataTable.Select filter; CopyToDataTable throws when no row matches, so callers get
-            // an exception rather than an empty table.
-            return dtTransact.Select("DJ_CODE = '" + (DJ_CODE ?? "").Replace("'", "''") + "' and PAGE_NR = '" + (PAGE_NR ?? "").Replace("'", "''") + "'").CopyToDataTable();
+            // DataTable.Select filter; a page without lines gives an empty table with the columns.
+            DataRow[] regels = dtTransact.Select("DJ_CODE = '" + (DJ_CODE ?? "").Replace("'", "''") + "' and PAGE_NR = '" + (PAGE_NR ?? "").Replace("'", "''") + "'");
+            return regels.Length == 0 ? dtTransact.Clone() : regels.CopyToDataTable();
         }
 
 
         public static async Task<Boolean> dtTransactCreate(String Adm_Code)
         {
-            // The transaction cache is filled once per process: columns are added on the first
-            // call only, and once any row exists the method returns true without contacting
-            // AccountView again, whatever Adm_Code is passed.
+            // The transaction cache holds one administration: columns are added on the first call
+            // only, and once rows of Adm_Code exist the method returns true without contacting
+            // AccountView again; another Adm_Code empties the cache and reads afresh.
             if (dtTransact.Columns.Count == 0)
             {
                 dtTransact.Columns.Add("DJ_CODE", System.Type.GetType("System.String"));
@@ -160,7 +161,9 @@ namespace AlviVex
             }
             // An empty result from a previous load leaves Rows.Count at zero, so the next call
             // reads from AccountView again.
-            if (dtTransact.Rows.Count > 0) { return true; }
+            if (dtTransact.Rows.Count > 0 && dtTransactAdmin == Adm_Code) { return true; }
+            dtTransact.Clear();
+            dtTransactAdmin = Adm_Code;
 
             if (!await AVApplicatie()) { return false; }
             if (!await clAVAdmin.OpenAdmin(Adm_Code)) { return false; }
@@ -172,10 +175,8 @@ namespace AlviVex
             try
             {
                 bNext = (Boolean)AVTransact.GetType().InvokeMember("move_first", System.Reflection.BindingFlags.InvokeMethod, null, AVTransact, null);
-                // A do/while loop runs its body before testing bNext, so one row is read even when
-                // move_first returned false; for an empty table that row holds whatever get_field
-                // yields, or an empty string.
-                do
+                // An empty table, where move_first returned false, adds no row.
+                while (bNext)
                 {
                     DataRow row = dtTransact.NewRow();
                     row["DJ_CODE"] = AvGetField(AVTransact, "DJ_CODE");
@@ -186,11 +187,15 @@ namespace AlviVex
                     row["AMOUNT"] = AvGetField(AVTransact, "AMOUNT");
                     dtTransact.Rows.Add(row);
                     bNext = (Boolean)AVTransact.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, AVTransact, null);
-                } while (bNext);
+                }
             }
             catch
             {
                 string VraagLaatsteMelding = AlviVex.Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, AlviVex.Program.AVApplicatie, null).ToString();
+                // A read that fails partway is not kept as the cache.
+                dtTransact.Clear();
+                AvLogout();
+                return false;
             }
             AvLogout();
             return true;
@@ -213,7 +218,7 @@ namespace AlviVex
             try
             {
                 bNext = (Boolean)AVDagboekBladzijde.GetType().InvokeMember("move_first", System.Reflection.BindingFlags.InvokeMethod, null, AVDagboekBladzijde, null);
-                do
+                while (bNext)
                 {
                     DataRow row = dtDagboekBladzijde.NewRow();
                     row["DJ_CODE"] = AvGetField(AVDagboekBladzijde, "DJ_CODE");
@@ -221,16 +226,17 @@ namespace AlviVex
                     row["HDR_DESC"] = AvGetField(AVDagboekBladzijde, "HDR_DESC");
                     dtDagboekBladzijde.Rows.Add(row);
                     bNext = (Boolean)AVDagboekBladzijde.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, AVDagboekBladzijde, null);
-                } while (bNext);
+                }
             }
             catch
             {
                 string VraagLaatsteMelding = AlviVex.Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, AlviVex.Program.AVApplicatie, null).ToString();
             }
             AvLogout();
-            // The same quote doubling applies here, and CopyToDataTable throws when the journal
-            // has no pages; the whole page list is read first and filtered in memory afterwards.
-            return dtDagboekBladzijde.Select("DJ_CODE = '" + (DJ_CODE ?? "").Replace("'", "''") + "'").CopyToDataTable();
+            // The same quote doubling applies here, and a journal without pages gives an empty
+            // table; the whole page list is read first and filtered in memory afterwards.
+            DataRow[] bladzijden = dtDagboekBladzijde.Select("DJ_CODE = '" + (DJ_CODE ?? "").Replace("'", "''") + "'");
+            return bladzijden.Length == 0 ? dtDagboekBladzijde.Clone() : bladzijden.CopyToDataTable();
         }
 
 
@@ -250,14 +256,14 @@ namespace AlviVex
             try
             {
                 bNext = (Boolean)AVDagboek.GetType().InvokeMember("move_first", System.Reflection.BindingFlags.InvokeMethod, null, AVDagboek, null);
-                do
+                while (bNext)
                 {
                     DataRow row = dtDagboek.NewRow();
                     row["DJ_CODE"] = AvGetField(AVDagboek, "DJ_CODE");
                     row["DJ_NAME"] = AvGetField(AVDagboek, "DJ_NAME");
                     dtDagboek.Rows.Add(row);
                     bNext = (Boolean)AVDagboek.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, AVDagboek, null);
-                } while (bNext);
+                }
             }
             catch
             {
@@ -286,7 +292,7 @@ namespace AlviVex
             try
             {
                 bNext = (Boolean)AVAdmLst.GetType().InvokeMember("move_first", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmLst, null);
-                do
+                while (bNext)
                 {
                     DataRow row = dtAdminLijst.NewRow();
                     row["ADM_CODE"] = AvGetField(AVAdmLst, "ADM_CODE");
@@ -295,7 +301,7 @@ namespace AlviVex
 
                     dtAdminLijst.Rows.Add(row);
                     bNext = (Boolean)AVAdmLst.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmLst, null);
-                } while (bNext);
+                }
             }
             catch
             {
@@ -307,9 +313,10 @@ namespace AlviVex
 
         /// <summary>
         /// Runs on the current session without calling AVApplicatie first, so the caller must make
-        /// sure Program.AVApplicatie is set and logged in.
+        /// sure Program.AVApplicatie is set and logged in. Returns false, after showing why, when
+        /// the directory was not stored.
         /// </summary>
-        public static void AVUpdateAdministratieDirectory(string ADM_CODE, string NewDirectory)
+        public static Boolean AVUpdateAdministratieDirectory(string ADM_CODE, string NewDirectory)
         {
             // Wijzig administratie directory in het administraties bestand van AccountView
 
@@ -318,6 +325,7 @@ namespace AlviVex
             if (AVAdmLst == null)
             {
                 ScriptaMessageBoxNew.Show("Object ADL niet aan kunnen maken", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                return false;
             }
             else
             {
@@ -328,24 +336,26 @@ namespace AlviVex
                     if (!(bool)AVAdmLst.GetType().InvokeMember("locate", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmLst, new object[] { "ADM_CODE = '" + ADM_CODE + "'" }))
                     {
                         ScriptaMessageBoxNew.Show("Administratie " + ADM_CODE + " niet gevonden", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
-                        return;
+                        return false;
                     }
                     else
                     {
                         if (!AvSetField(AVAdmLst, "ADM_DIR", NewDirectory))
                         {
                             ScriptaMessageBoxNew.Show("Veld ADM_DIR niet kunnen updaten", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
-                            return;
+                            return false;
                         }
-                        // The result of table_update is not checked, so a rejected save shows no
-                        // message.
                         Boolean bReturn = (Boolean)AVAdmLst.GetType().InvokeMember("table_update", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmLst, null);
+                        // A rejected save shows and records the AccountView reason.
+                        if (!bReturn) { AVLastMessage(); }
+                        return bReturn;
                     }
                 }
                 catch (Exception err)
                 {
                     string VraagLaatsteMelding = AlviVex.Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, AlviVex.Program.AVApplicatie, null).ToString();
                     ScriptaMessageBoxNew.Show("Foutmelding bij updaten administratie directory:\r\n" + err.Message + "\r\nAccountView melding:\r\n" + VraagLaatsteMelding, "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                    return false;
                 }
             }
         }

@@ -146,6 +146,13 @@ namespace AlviVex.Tests
                 Assert.Equal("Nieuwe leverancier", Pakket.Rijen("AP1", "ADM_CODE = 'A1' and SUB_NR = 'C9001'").Single()["ACCT_NAME"]);
                 Assert.Equal(new object[] { false, true }, tabel.Rows.Cast<DataRow>().Select(r => r["InAV"]));
                 Assert.Contains("Sleutelveld SUB_NR is leeg", tabel.Rows[0]["AVMessage"].ToString());
+
+                var zonderInAV = new DataTable();
+                zonderInAV.Columns.Add("SUB_NR");
+                zonderInAV.Columns.Add("ACCT_NR");
+                zonderInAV.Rows.Add("", "1300");
+                await clAVAdmin.AVAddDebiteuren(zonderInAV, "A1");
+                Assert.Contains("Sleutelveld SUB_NR is leeg", zonderInAV.Rows[0]["AVMessage"].ToString());
             });
         }
 
@@ -207,6 +214,8 @@ namespace AlviVex.Tests
                 DataTable facturen = await clAVAdmin.AVKopieerSOI_HDR("A1");
                 Assert.Equal(new[] { "24001", "24002" }, facturen.Rows.Cast<DataRow>().Select(r => r["INV_NR"]));
                 Assert.Equal(new DateTime(2024, 2, 5), facturen.Rows[1]["INV_DATE"]);
+                Pakket.Wijzig(gegevens => gegevens.Tables["OI1"].Select("ADM_CODE = 'A2'").Single().Delete());
+                Assert.Empty((await clAVAdmin.AVKopieerOpenItems("A2")).Rows);
             });
         }
     }

@@ -28,6 +28,19 @@ namespace AlviVex.Tests
             clAVAdmin.AVAdmin = new object();
         }
 
+        /// <summary>
+        /// Changes the stand-in's data in a new copy, which the stand-in then reads.
+        /// </summary>
+        public static void Wijzig(Action<DataSet> wijziging)
+        {
+            var gegevens = new DataSet();
+            gegevens.ReadXml(Data);
+            wijziging(gegevens);
+            Data = Path.ChangeExtension(Data, ".2.xml");
+            gegevens.WriteXml(Data, XmlWriteMode.WriteSchema);
+            Environment.SetEnvironmentVariable("AVWIN_DATA", Data);
+        }
+
         public static DataRow[] Rijen(string tabel, string filter)
         {
             var gegevens = new DataSet();

@@ -70,6 +70,18 @@ namespace AlviVex.Tests
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de mutaties");
                 Assert.Equal(new[] { 242.0, -200.0, -42.0 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells["AMOUNT"].Value));
+
+                Pakket.Wijzig(gegevens => gegevens.Tables["DJ2"].Select("ADM_CODE = 'A2' and DJ_CODE = 'BNK'").Single().Delete());
+                Scherm.Combo(scherm, "mcbAdministraties").SelectedValue = "A2";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekVan").SelectedIndex == -1, "de dagboeken van A2");
+                Scherm.Combo(scherm, "mcbDagboekVan").SelectedValue = "VRK";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekBladzijden").SelectedIndex == -1, "de bladzijden van A2");
+                Scherm.Combo(scherm, "mcbDagboekBladzijden").SelectedIndex = 0;
+                await Scherm.Wacht(() => grid.Rows.Count == 3 && (double)grid.Rows[0].Cells["AMOUNT"].Value == 90.75, "de mutaties van A2");
+                Scherm.Combo(scherm, "mcbDagboekBladzijden").SelectedIndex = 1;
+                await Scherm.Wacht(() => grid.Rows.Count == 0, "een bladzijde zonder mutaties");
+                Scherm.Combo(scherm, "mcbDagboekVan").SelectedValue = "BNK";
+                await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekBladzijden").Items.Count == 0, "een dagboek zonder bladzijden");
             });
         }
 
