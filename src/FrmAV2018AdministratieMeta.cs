@@ -138,13 +138,19 @@ namespace AlviVex
                         if (ZendatixMessageBoxNew.Show(oudepad, "", MessageBoxButtons.OKCancel,
                             MessageBoxIcon.None, true, "", "n/a") == DialogResult.OK)
                         {
-                                clAVApplication.AVUpdateAdministratieDirectory(
-                                    dgvSelect.Rows[rij].Cells["AdminCode"].Value.ToString(), nieuwepad);
+                                // A failed update has shown why; the administrations after it are
+                                // left as they are.
+                                if (!clAVApplication.AVUpdateAdministratieDirectory(
+                                    dgvSelect.Rows[rij].Cells["AdminCode"].Value.ToString(), nieuwepad))
+                                {
+                                    break;
+                                }
                         }
                     }
                 }
                 catch { }
             }
+            clAVApplication.AvLogout();
         }
 
         #endregion // Click en show records

@@ -85,7 +85,11 @@ namespace AlviVex
                 return;
             }
 
-            // SelectedValue must be set, which knInlezen_Click checks before calling this method.
+            // Ververs and Vervang can come before an administration is chosen; nothing is read then.
+            if (cmbAdministraties.SelectedIndex == -1)
+            {
+                return;
+            }
             dtAVDocumentKoppelingen = await clAVAdmin.AVKopieerDocumentKoppelingen(cmbAdministraties.SelectedValue.ToString());
             // Overschrijf de columns
             dgvSelect.AutoGenerateColumns = true;
@@ -111,9 +115,8 @@ namespace AlviVex
             for (int rij=0; rij < dgvSelect.Rows.Count; rij++)
             {
                 // The columns LINK_FILE and REC_ID are generated from the loaded table, so these
-                // names must match it. An empty old pattern matches every row, and Replace then
-                // throws.
-                if (dgvSelect.Rows[rij].Cells["LINK_FILE"].Value.ToString().IndexOf(tbPatroonOud.Text) > -1)
+                // names must match it. An empty old pattern matches no row.
+                if (tbPatroonOud.Text != "" && dgvSelect.Rows[rij].Cells["LINK_FILE"].Value.ToString().IndexOf(tbPatroonOud.Text) > -1)
                 {
                     string origineel = dgvSelect.Rows[rij].Cells["LINK_FILE"].Value.ToString();
                     string nieuw = origineel.Replace(tbPatroonOud.Text, tbPatroonNieuw.Text);

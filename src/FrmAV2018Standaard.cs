@@ -77,7 +77,7 @@ namespace AlviVex
         protected virtual async void knScriptaNieuw_Click(Object sender, System.EventArgs e)
         {
             await Task.Delay(1);
-            ScriptaMessageBoxNew.Show("Overschrijf knScriptaNieuw_Click in het afgeleide formulier", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            Nieuw();
         }
     }
 }

@@ -79,6 +79,12 @@ namespace AlviVex
 
         private async void McbBladzijde_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // After another administration is chosen, the page list still shows the pages of the
+            // previous one until a source journal is chosen again.
+            if (mcbDagboekVan.SelectedValue == null)
+            {
+                return;
+            }
             DataTable dtTbl = await clAVApplication.dtTransactDagboekBladzijde(
                 mcbAdministratie.SelectedValue.ToString(), mcbDagboekVan.SelectedValue.ToString(), mcbBladzijde.SelectedValue.ToString()
                 );
@@ -90,6 +96,11 @@ namespace AlviVex
 
         private async void knTegenboeken_Click(object sender, EventArgs e)
         {
+            if (mcbAdministratie.SelectedValue == null || mcbDagboekNaar.SelectedValue == null)
+            {
+                ZendatixUtil.ZendatixMessageBoxNew.Show("Kies een administratie en een dagboek naar, bewerking afgebroken");
+                return;
+            }
             // Books in the target journal of the selected administration; the chosen page and grid
             // rows are not passed.
             await clAVApplication.BoekMemoriaal(mcbAdministratie.SelectedValue.ToString(), mcbDagboekNaar.SelectedValue.ToString(), 1, "Testboeking 1");

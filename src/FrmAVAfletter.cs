@@ -152,10 +152,10 @@ namespace AlviVex
             Formulieren.AddTekstKolom(dgvSelect, "AVWRecordID", "AVWRecordID", "AVWRecordID", Program.ScriptaBreedte);
             await Formulieren.VulKleurtjesAlgemeen(dgvSelect);
             // A new DataSource drops the sort, so the stored column and direction are applied
-            // again.
+            // again, when that column is still shown and is a text column.
             if (GesorteerdeKolom != "")
             {
-                if (dgvSelect.Columns[GesorteerdeKolom].GetType().ToString() == "ScriptaUtil.ScriptaDataGridViewColumn")
+                if (dgvSelect.Columns.Contains(GesorteerdeKolom) && dgvSelect.Columns[GesorteerdeKolom].GetType().ToString() == "ScriptaUtil.ScriptaDataGridViewColumn")
                 {
                     dgvSelect.Sort((ScriptaDataGridViewColumn)dgvSelect.Columns[GesorteerdeKolom], GesorteerdeKolomOrder);
                 }

@@ -18,6 +18,10 @@ namespace AlviVex
         DataTable dtContacts = new DataTable();
         MultiColumnComboBox mcbAdminVan = new MultiColumnComboBox();
         /// <summary>
+        /// The administration dtContacts was read from, which the write step writes back to.
+        /// </summary>
+        string IngelezenAdministratie;
+        /// <summary>
         /// Set once the administration list has loaded. The session is closed right after that, so
         /// this flag does not mean a live connection.
         /// </summary>
@@ -80,7 +84,8 @@ namespace AlviVex
             {
                 this.Cursor = Cursors.WaitCursor;
                 // Object code "AP1" selects creditors, matching the object list of the copy form.
-                dtContacts = await clAVAdmin.AVKopieerDebiteuren(mcbAdminVan.SelectedValue.ToString(), "AP1");
+                IngelezenAdministratie = mcbAdminVan.SelectedValue.ToString();
+                dtContacts = await clAVAdmin.AVKopieerDebiteuren(IngelezenAdministratie, "AP1");
                 await vulDGVAsync();
                 knScriptaNieuw.Text = "Wegschrijven";
                 ttScripta.SetToolTip(knScriptaNieuw, "Schrijf de (gewijzigde) status van geblokkeerd voor automatische betaling weer weg");
@@ -89,9 +94,9 @@ namespace AlviVex
             else
             {
                 this.Cursor = Cursors.WaitCursor;
-                // Writes the grid's bound table back to the same administration, matched on
-                // SUB_NR.
-                await clAVAdmin.AvAddAlgemeen((DataTable)dgvSelect.DataSource, mcbAdminVan.SelectedValue.ToString(), false, "AP1", "CONTACT", "SUB_NR", false);
+                // Writes the grid's bound table back to the administration it was read from,
+                // whatever the combo shows now, matched on SUB_NR.
+                await clAVAdmin.AvAddAlgemeen((DataTable)dgvSelect.DataSource, IngelezenAdministratie, false, "AP1", "CONTACT", "SUB_NR", false);
                this.Cursor = Cursors.Default;
             }
         }

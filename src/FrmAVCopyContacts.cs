@@ -129,7 +129,7 @@ namespace AlviVex
                 dtCopy.Columns.Add(new DataColumn("InAV", typeof(bool)));
                 await clAVAdmin.AvAddAlgemeen(dtCopy, mcbAdminNaar.SelectedValue.ToString(), false, mcbObjects.SelectedValue.ToString(), mcbObjects.GetSelectedColumn("Table"), "SUB_NR",true);
             }
-            if (mcbAdminNaar.SelectedValue.ToString() == "AG1")
+            if (mcbObjects.SelectedValue.ToString() == "AG1")
             {
                 ScriptaUtil.ScriptaMessageBoxNew.Show("Functionaliteit nog te maken");
             }

@@ -15,6 +15,10 @@ namespace AlviVex
         private MultiColumnComboBox mcbAdminVan = new MultiColumnComboBox();
         private MultiColumnComboBox mcbAdminNaar = new MultiColumnComboBox();
         private MultiColumnComboBox mcbObjects = new MultiColumnComboBox();
+        /// <summary>
+        /// The object code (AR1, AP1 or AK1) the grid was read with, which the write step uses.
+        /// </summary>
+        private string IngelezenObject;
 
         public FrmAVCopyContactsEdit()
         {
@@ -159,6 +163,7 @@ namespace AlviVex
 
             this.Cursor = Cursors.WaitCursor;
             var resultaat = mcbObjects.SelectedValue.ToString();
+            IngelezenObject = resultaat;
             // The same call serves debtors, creditors and articles, chosen by the object code.
             var Contacten = await clAVAdmin.AVKopieerDebiteuren(mcbAdminVan.SelectedValue.ToString(), resultaat);
 
@@ -245,10 +250,10 @@ namespace AlviVex
 
 
 
-            // The record type sent here is whatever the combo shows now, so it has to be the type
-            // the grid was read with.
+            // The record type sent here is the type the grid was read with, whatever the combo
+            // shows now.
             await clAVAdmin.AVAddDebiteuren(dtWegTeSchrijven, mcbAdminNaar.SelectedValue.ToString(),
-                mcbObjects.SelectedValue.ToString());
+                IngelezenObject);
 
 
         }

@@ -32,6 +32,12 @@ namespace AlviVex
 
 		private void knInvAnnexAan_Click(object sender, EventArgs e)
 		{
+			if (mcbAdmin.SelectedValue == null)
+			{
+				ZendatixMessageBoxNew.Show("Kies een administratie, bewerking afgebroken", "", MessageBoxButtons.OK,
+					MessageBoxIcon.None, true, "", "n/a");
+				return;
+			}
 			clAVAdmin.SetINV_ANNEX(mcbAdmin.SelectedValue.ToString(),
 				tbINVDebiteur.Text, true);
 		}

@@ -21,6 +21,7 @@ namespace AlviVex
 			var frm = new FrmAVAanmelden();
 			// ShowDialog blocks, so the list is read only after the login form closes.
 			frm.ShowDialog();
+			frm.Dispose();
 			var dt = await clAVApplication.AdministratieLijst();
 			var mka =
 				new[,]
@@ -36,11 +37,24 @@ namespace AlviVex
 
 		private async void knExecute_Click(object sender, EventArgs e)
 		{
+			int BBOud, BBNieuw;
+			if (mcbAdministratie == null || mcbAdministratie.SelectedValue == null)
+			{
+				ZendatixMessageBoxNew.Show("Maak eerst verbinding met AccountView en kies een administratie", "",
+					MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+				return;
+			}
+			if (!int.TryParse(tbBBOud.Text, out BBOud) || !int.TryParse(tbBBNieuw.Text, out BBNieuw))
+			{
+				ZendatixMessageBoxNew.Show("Vul bij BB_Type oud en BB_Type nieuw een getal in", "",
+					MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+				return;
+			}
 			DataTable dt = await clAVAdmin.AvKopieerProjects7(mcbAdministratie.SelectedValue.ToString());
 			// Doubling quotes keeps a typed ' literal; pattern "P1%" with old type 2 gives
 			// PROJ_CODE like 'P1%' and BB_TYPE = 2.
 			string criterium = "PROJ_CODE like '" + tbPattern.Text.Replace("'", "''") + "' and BB_TYPE = " +
-				Convert.ToInt32(tbBBOud.Text);
+				BBOud;
 			DataRow[] rows = dt.Select(criterium);
 			// CopyToDataTable throws on an empty row array, so this early return is required.
 			if (rows.Length == 0)
@@ -49,7 +63,7 @@ namespace AlviVex
 			foreach (DataRow dr in dt.Rows)
 			{
 				await clAVAdmin.AVUpdateBBType(mcbAdministratie.SelectedValue.ToString(), dr["PROJ_CODE"].ToString(),
-					Convert.ToInt32(tbBBNieuw.Text));
+					BBNieuw);
 			}
 		}
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -114,12 +113,7 @@ namespace AlviVex.Tests
                     new[] { "AVWAdmin", "AVWAccount", "AVWDocument", "AVWSubNr", "AVWDatum", "AVWAmount", "AVWIngelezen", "AVWOmschrijving" }.Select(v => factuur[v]));
 
                 Sql("update " + Tabel + " set AVWAfletterNummer = @0, AVWBeginBalans = @1 where AVWRecordID = @2", 5, true, "A13");
-                var gegevens = new DataSet();
-                gegevens.ReadXml(Pakket.Data);
-                gegevens.Tables["GJ1"].Select("ADM_CODE = 'A1' and REC_ID = 6").Single().Delete();
-                Pakket.Data = Path.ChangeExtension(Pakket.Data, ".2.xml");
-                gegevens.WriteXml(Pakket.Data, XmlWriteMode.WriteSchema);
-                Environment.SetEnvironmentVariable("AVWIN_DATA", Pakket.Data);
+                Pakket.Wijzig(gegevens => gegevens.Tables["GJ1"].Select("ADM_CODE = 'A1' and REC_ID = 6").Single().Delete());
                 await Klik("knInlezenAVW", "A11", "A111", "A16", "A19");
                 Assert.Equal(new[] { "True", "True", "True", "False", "True" },
                     Sql("select AVWIngelezen from " + Tabel + " order by AVWRecordID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
@@ -219,6 +213,14 @@ namespace AlviVex.Tests
                 beginBalans.Text = "";
                 await Klik("knToon", "R1", "R2", "R3");
                 await Scherm.Wacht(() => beginBalans.Text == 7.0.ToString("n2"), "het einde van de vulling");
+
+                await Klik("rbBegBalJa");
+                await Klik("knToon", "R1", "R2", "R3", "R4");
+                KlikCel("cbBeginBalans", -1);
+                await Klik("rbBegBalNee");
+                beginBalans.Text = "";
+                await Klik("knToon", "R1", "R2", "R3");
+                await Scherm.Wacht(() => beginBalans.Text == 7.0.ToString("n2"), "de vulling zonder BegBal-kolom");
             });
         }
     }

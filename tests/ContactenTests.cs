@@ -43,6 +43,7 @@ namespace AlviVex.Tests
                 Assert.Equal("Groningen", grid.Rows[0].Cells["Plaats"].Value);
                 grid.Rows[0].Cells["PG_BLK"].Value = true;
                 grid.Rows[1].Cells["PG_BLK"].Value = false;
+                Scherm.Combo(scherm, "mcbAdminVan").SelectedValue = "A2";
                 Scherm.Zoek<Button>(scherm, "knScriptaNieuw").PerformClick();
                 await Scherm.Wacht(() => (bool)Pakket.Rijen("AP1", "ADM_CODE = 'A1' and SUB_NR = 'C5001'")[0]["PG_BLK"], "de blokkade");
                 Assert.Equal(new[] { true, false, false }, Pakket.Rijen("AP1", "ADM_CODE = 'A1'").Select(r => (bool)r["PG_BLK"]));
@@ -117,6 +118,7 @@ namespace AlviVex.Tests
                 grid.Rows[0].Cells["Sub_Nr"].Value = "D1001N";
                 grid.Rows[1].Cells["cbOvernemen"].Value = false;
                 Scherm.Zoek<TextBox>(scherm, "tbVerzamelrekening").Text = "1310";
+                Scherm.Combo(scherm, "mcbObjects").SelectedValue = "AP1";
                 Scherm.Zoek<Button>(scherm, "knWegschrijven").PerformClick();
                 await Scherm.Wacht(() => Codes("AR1", "A3").Length == 3, "de overgenomen debiteuren");
                 Assert.Equal(new[] { "D1001N", "D1003", "D3001" }, Codes("AR1", "A3"));

@@ -64,6 +64,8 @@ namespace AlviVex.Tests
                 Scherm.Zoek<Button>(scherm, "knInlezen").PerformClick();
                 var grid = Scherm.Zoek<DataGridView>(scherm, "dgvSelect");
                 await Scherm.Wacht(() => grid.Rows.Count == 3, "de documentkoppelingen");
+                Scherm.Zoek<Button>(scherm, "knVervangPatroon").PerformClick();
+                Assert.Equal(Cursors.Default, scherm.Cursor);
                 Scherm.Zoek<TextBox>(scherm, "tbPatroonOud").Text = ".pdf";
                 Scherm.Zoek<TextBox>(scherm, "tbPatroonNieuw").Text = ".PDF";
                 async Task Antwoorden()
@@ -92,6 +94,7 @@ namespace AlviVex.Tests
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministraties")?.Items.Count == 3, "de administraties");
                 Scherm.Combo(scherm, "mcbAdministraties").SelectedValue = "A2";
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbDagboekNaar")?.Items.Count == 3, "de dagboeken");
+                Assert.Contains("Kies een administratie en een dagboek naar", await Scherm.KlikMetMelding(scherm, "knTegenboeken"));
                 Scherm.Combo(scherm, "mcbDagboekNaar").SelectedValue = "MEM";
                 Scherm.Zoek<Button>(scherm, "knTegenboeken").PerformClick();
                 await Scherm.Wacht(() => Pakket.Rijen("DJ2", "ADM_CODE = 'A2' and DJ_CODE = 'MEM'").Length == 2, "de nieuwe bladzijde");
@@ -110,12 +113,15 @@ namespace AlviVex.Tests
             {
                 var scherm = new FrmAVWijzigBBType();
                 scherm.Show();
+                Assert.Contains("Maak eerst verbinding", await Scherm.KlikMetMelding(scherm, "knExecute"));
                 Task aanmelden = Pakket.MeldAan("admin", "geheim");
                 Scherm.Zoek<Button>(scherm, "knConnect").PerformClick();
                 await aanmelden;
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministratie")?.Items.Count == 3, "de administraties");
                 Scherm.Combo(scherm, "mcbAdministratie").SelectedValue = "A1";
                 Scherm.Zoek<TextBox>(scherm, "tbPattern").Text = "P1%";
+                Scherm.Zoek<TextBox>(scherm, "tbBBNieuw").Text = "5";
+                Assert.Contains("een getal", await Scherm.KlikMetMelding(scherm, "knExecute"));
                 Scherm.Zoek<TextBox>(scherm, "tbBBOud").Text = "2";
                 Scherm.Zoek<TextBox>(scherm, "tbBBNieuw").Text = "5";
                 Scherm.Zoek<Button>(scherm, "knExecute").PerformClick();
