@@ -120,7 +120,6 @@ namespace AlviVex.Tests
                 await Scherm.Wacht(() => Scherm.Combo(scherm, "mcbAdministratie")?.Items.Count == 3, "de administraties");
                 Scherm.Combo(scherm, "mcbAdministratie").SelectedValue = "A1";
                 Scherm.Zoek<TextBox>(scherm, "tbPattern").Text = "P1%";
-                Scherm.Zoek<TextBox>(scherm, "tbBBNieuw").Text = "5";
                 Assert.Contains("een getal", await Scherm.KlikMetMelding(scherm, "knExecute"));
                 Scherm.Zoek<TextBox>(scherm, "tbBBOud").Text = "2";
                 Scherm.Zoek<TextBox>(scherm, "tbBBNieuw").Text = "5";
