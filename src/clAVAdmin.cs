@@ -62,13 +62,13 @@ namespace AlviVex
             if (await clAVApplication.AVApplicatie() == false)
             { return false; }
 
-            object AVAdminX = Program.AVApplicatie.GetType().InvokeMember("active_admin", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null);
+            object AVActieveAdmin = Program.AVApplicatie.GetType().InvokeMember("active_admin", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null);
 
             // An active administration that converts to a non-empty string counts as open. Any
             // administration, not only Admin_Code, causes the early return.
-            if (AVAdminX != null && AVAdminX.ToString() != "")// many methods/functions can only be executed when the current admin is knwon, so return true is enough to prevent opneing the admin
+            if (AVActieveAdmin != null && AVActieveAdmin.ToString() != "")// many methods/functions can only be executed when the current admin is knwon, so return true is enough to prevent opneing the admin
             {
-                AVAdmin = AVAdminX;
+                AVAdmin = AVActieveAdmin;
                 return true;
             }
 
@@ -85,7 +85,7 @@ namespace AlviVex
             {
                 try
                 {
-                    string LastAVMessage = (string)Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
+                    string LastAVMessage = Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
 
                     if (Program.ShowDebugMessages)
                     { 
@@ -116,7 +116,7 @@ namespace AlviVex
 
                     try
                     {
-                        string LastAVMessage = (string)Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
+                        string LastAVMessage = Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
                         if (Program.ShowDebugMessages)
                         {
                             Program.DebugMessages.Add(LastAVMessage);
@@ -247,24 +247,22 @@ namespace AlviVex
 
             // These columns are removed before the push, so the caller's table loses them.
             // set_field would reject them or report them as virtual fields.
-            var Fldcolverv = new List<string>();
-            Fldcolverv.Add("BOX_CITY");
-            Fldcolverv.Add("DEB_NRV");
-            Fldcolverv.Add("MC_MAILB");
-            Fldcolverv.Add("SRC_PC");
+            var TeVerwijderenKolommen = new List<string>();
+            TeVerwijderenKolommen.Add("BOX_CITY");
+            TeVerwijderenKolommen.Add("DEB_NRV");
+            TeVerwijderenKolommen.Add("MC_MAILB");
+            TeVerwijderenKolommen.Add("SRC_PC");
 
-            for (int i = 0; i < Fldcolverv.Count; i++)
+            for (int i = 0; i < TeVerwijderenKolommen.Count; i++)
             {
-                if (dtDebiteuren.Columns.Contains(Fldcolverv[i]))
+                if (dtDebiteuren.Columns.Contains(TeVerwijderenKolommen[i]))
                 {
-                    dtDebiteuren.Columns.Remove(dtDebiteuren.Columns[Fldcolverv[i]]);
+                    dtDebiteuren.Columns.Remove(dtDebiteuren.Columns[TeVerwijderenKolommen[i]]);
                 }
             }
             // InvoegenNietBestaandeRecords is true, so customers that are not found are inserted
             // instead of being skipped.
-            DataTable AvReturnStatus = await clAVAdmin.AvAddAlgemeen(dtDebiteuren, Adm_Code, false, ObjectName, "CONTACT", "SUB_NR", true);
-
-            return AvReturnStatus;
+            return await clAVAdmin.AvAddAlgemeen(dtDebiteuren, Adm_Code, false, ObjectName, "CONTACT", "SUB_NR", true);
         }
         /// <summary>
         /// Inserts one header record per dtHeader row, with detail lines from dtDetail whose
@@ -308,7 +306,7 @@ namespace AlviVex
                     for (int d = 0; d < dtDetailHeader.Rows.Count; d++)
                     {
                         object[] objParams = new object[1];
-                        objParams[0] = (NaamDetailTabel);
+                        objParams[0] = NaamDetailTabel;
 
                         if ((bool)AVObject.GetType().InvokeMember("detail_insert", System.Reflection.BindingFlags.InvokeMethod, null, AVObject, objParams))
                         {
@@ -412,10 +410,7 @@ namespace AlviVex
                     return false;
 
                 }
-                object[] objParams1 = new object[1];
-                objParams1[0] = BB_TYPE_New;
-
-                if (!clAVApplication.AvSetField(AVProj1, "BB_TYPE", objParams1[0]))
+                if (!clAVApplication.AvSetField(AVProj1, "BB_TYPE", BB_TYPE_New))
                 {
                     ZendatixMessageBoxNew.Show("Veld BB_Type niet kunnen updaten", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                     return false;
@@ -459,9 +454,9 @@ namespace AlviVex
 
             Object[] ArrParams = { "USRL" };
 
-            object AVProj1 = AVAdmin.GetType().InvokeMember("create_object", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmin, ArrParams);
+            object AVDocumentKoppeling = AVAdmin.GetType().InvokeMember("create_object", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmin, ArrParams);
 
-            if (AVProj1 == null)
+            if (AVDocumentKoppeling == null)
             {
                 ZendatixMessageBoxNew.Show(Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 ZendatixMessageBoxNew.Show("Bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
@@ -472,25 +467,22 @@ namespace AlviVex
                 object[] objParams = new object[1];
                 // REC_ID is quoted without escaping, the same way as in AVUpdateBBType.
                 objParams[0] = "REC_ID = '" + Rec_ID + "'";
-                if ((bool)AVProj1.GetType().InvokeMember("locate", System.Reflection.BindingFlags.InvokeMethod, null, AVProj1, objParams) == false)
+                if ((bool)AVDocumentKoppeling.GetType().InvokeMember("locate", System.Reflection.BindingFlags.InvokeMethod, null, AVDocumentKoppeling, objParams) == false)
                 {
                     ZendatixMessageBoxNew.Show("Record " + Rec_ID + " in  " + ADM_CODE + " niet gevonden", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                     return;
                 }
 
-                object[] objParams1 = new object[1];
-                objParams1[0] = DocumentLocation;
-
-                if (!clAVApplication.AvSetField(AVProj1, "LINK_FILE" , objParams1[0]))
+                if (!clAVApplication.AvSetField(AVDocumentKoppeling, "LINK_FILE" , DocumentLocation))
                 {
                     ZendatixMessageBoxNew.Show("Veld LINK_FILE niet kunnen updaten", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                     return;
                 }
-                bool BBTypeUpdateSucceeded = (bool)AVProj1.GetType().InvokeMember("table_update", System.Reflection.BindingFlags.InvokeMethod, null, AVProj1, null);
+                bool LocatieUpdateSucceeded = (bool)AVDocumentKoppeling.GetType().InvokeMember("table_update", System.Reflection.BindingFlags.InvokeMethod, null, AVDocumentKoppeling, null);
                 // A rejected commit is cancelled, and the AccountView reason shown and recorded.
-                if (!BBTypeUpdateSucceeded)
+                if (!LocatieUpdateSucceeded)
                 {
-                    clAVAdmin.InvokeMethod(AVProj1, "cancel_update");
+                    clAVAdmin.InvokeMethod(AVDocumentKoppeling, "cancel_update");
                     clAVApplication.AVLastMessage();
                 }
             }
@@ -694,31 +686,30 @@ namespace AlviVex
                 ZendatixMessageBoxNew.Show("Module functionaliteit nog activeren", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
             }
 
-            object BovVerzendhisvorig = AvBusObject(NaamBusinessObject);
-            DataTable AR1KoppelingContact = new DataTable();
+            object AVObject = AvBusObject(NaamBusinessObject);
+            DataTable dtKopie = new DataTable();
             for (int i = 0; i <= Veldnamen.GetUpperBound(0); i++)
             {
-                string DataTypeX = Veldnamen[i, 1];
-                DataColumn DcExistingRemoteValue = new DataColumn(Veldnamen[i, 0]);
+                DataColumn dcVeld = new DataColumn(Veldnamen[i, 0]);
                 // Type.GetType returns null for unknown names such as "System.Integer". DataColumn
                 // then rejects the null type, which throws outside this try block and stops the
                 // copy.
-                DcExistingRemoteValue.DataType = System.Type.GetType(DataTypeX);
+                dcVeld.DataType = System.Type.GetType(Veldnamen[i, 1]);
                 try
                 {
-                    AR1KoppelingContact.Columns.Add(DcExistingRemoteValue);
+                    dtKopie.Columns.Add(dcVeld);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
                 }
             }
-            bool AR1Bestaand = false;
+            bool RecordGevonden = false;
             try
             {
                 // A throw here, for example because the object could not be created, returns the
                 // empty typed table. The error is shown only to internal staff.
-                AR1Bestaand = (bool)BovVerzendhisvorig.GetType().InvokeMember("move_first", System.Reflection.BindingFlags.InvokeMethod, null, BovVerzendhisvorig, null);
+                RecordGevonden = (bool)AVObject.GetType().InvokeMember("move_first", System.Reflection.BindingFlags.InvokeMethod, null, AVObject, null);
             }
             catch(Exception Fout)
             {
@@ -726,65 +717,64 @@ namespace AlviVex
                 {
                     ZendatixMessageBoxNew.Show("Foutmelding: " + Fout.Message + "\r\nAccountView laatste melding:\r\n" + clAVApplication.AVLastMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
-                return AR1KoppelingContact;
+                return dtKopie;
             }
 
 
             // With no records and no debug or staff flag, execution falls through to the loop,
             // which then adds no row.
-            if (AR1Bestaand != true)
+            if (RecordGevonden != true)
             {
                 if (ZendatixUtil.Program.ZendatixMedewerker || Program.ShowDebugMessages)
                 {
                     ZendatixMessageBoxNew.Show("Move_First niet gelukt op object " + NaamBusinessObject + ", lege tabel wordt geretourneerd", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     ZendatixMessageBoxNew.Show("AccountView laatste melding:\r\n" + clAVApplication.AVLastMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 
-                    return AR1KoppelingContact;
+                    return dtKopie;
                 }
             }
 
             // move_first has already positioned on the first record, and move_next returns false
             // after the last record.
-            while (AR1Bestaand)
+            while (RecordGevonden)
             {
   
-                DataRow r = AR1KoppelingContact.NewRow();
+                DataRow r = dtKopie.NewRow();
                 for (int i = 0; i <= Veldnamen.GetUpperBound(0); i++)
                 {
                     try
                     {
                         // AccountView levert Adm_Code411 en niet 411 vergeet .Trim() vergeten to doen
-                        if (Veldnamen[i, 0].ToString().ToLower() != "adm_code")
+                        if (Veldnamen[i, 0].ToLower() != "adm_code")
                         {
                             // Converted because the package can return integers for double fields,
                             // and DataRow does not accept a value of the wrong type.
-                            if (Veldnamen[i, 1].ToString() == "System.Double") // make sure the values are doubles sometimes integers are returned 
+                            if (Veldnamen[i, 1] == "System.Double") // make sure the values are doubles sometimes integers are returned 
                             {
-                                r[Veldnamen[i, 0].ToString()] = Convert.ToDouble(clAVApplication.AvGetField(BovVerzendhisvorig, Veldnamen[i, 0]));
+                                r[Veldnamen[i, 0]] = Convert.ToDouble(clAVApplication.AvGetField(AVObject, Veldnamen[i, 0]));
                             }
                             else
                             {
-                                r[Veldnamen[i, 0].ToString()] = clAVApplication.AvGetField(BovVerzendhisvorig, Veldnamen[i, 0].ToString());
+                                r[Veldnamen[i, 0]] = clAVApplication.AvGetField(AVObject, Veldnamen[i, 0]);
 
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch
                     {
                         // Field read errors are swallowed, so a failed field stays DBNull and the
                         // row is still added.
-                        string msg = ex.Message;
                     }
                 }
-                AR1KoppelingContact.Rows.Add(r);
+                dtKopie.Rows.Add(r);
 
-                AR1Bestaand = (bool)BovVerzendhisvorig.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, BovVerzendhisvorig, null);
+                RecordGevonden = (bool)AVObject.GetType().InvokeMember("move_next", System.Reflection.BindingFlags.InvokeMethod, null, AVObject, null);
             }
             // Logs out after every copy. The next call must go through AVApplicatie and OpenAdmin
             // again, and the static AVAdmin then points at a session that has been logged out.
             AVLogOut();
 
-            return AR1KoppelingContact;
+            return dtKopie;
         }
 
         /// <summary>
@@ -796,9 +786,7 @@ namespace AlviVex
             Object[] objArgs;
             objArgs = new Object[1];
             objArgs[0] = BusinessObject;
-            object AV_Temp = AVAdmin.GetType().InvokeMember("create_object", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmin, objArgs);
-
-            return AV_Temp;
+            return AVAdmin.GetType().InvokeMember("create_object", System.Reflection.BindingFlags.InvokeMethod, null, AVAdmin, objArgs);
         }
         private static void AVLogOut()
         {
@@ -1033,9 +1021,7 @@ namespace AlviVex
             }
             // Keyed on REC_ID. Without a REC_ID column every row is inserted, and the second
             // column stands in as the key in failure messages.
-            DataTable AvReturnStatus = await clAVAdmin.AvAddAlgemeen(dtDocumentKoppelingen, Adm_Code, false, "USRL", "USR_LINK", "REC_ID", true);
-
-            return AvReturnStatus;
+            return await clAVAdmin.AvAddAlgemeen(dtDocumentKoppelingen, Adm_Code, false, "USRL", "USR_LINK", "REC_ID", true);
         }
         public async static Task<DataTable> AVKopieerDocumentKoppelingen(string Adm_Code)
         {

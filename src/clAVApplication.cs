@@ -95,11 +95,11 @@ namespace AlviVex
         public static async Task<string> AVLicenceName()
         {
             if (!await AVApplicatie()) { return "Geen AV Licentie gevonden"; }
-            object AVAll = Program.AVApplicatie.GetType().InvokeMember("license_manager", System.Reflection.BindingFlags.GetProperty, null, AlviVex.Program.AVApplicatie, null);
-            if (AVAll == null) { return "Inloggen niet gelukt, geen licentienaam op kunnen halen"; }
+            object AVLicentieManager = Program.AVApplicatie.GetType().InvokeMember("license_manager", System.Reflection.BindingFlags.GetProperty, null, AlviVex.Program.AVApplicatie, null);
+            if (AVLicentieManager == null) { return "Inloggen niet gelukt, geen licentienaam op kunnen halen"; }
             // The session is closed right after the name is read, so every licence lookup costs a
             // full login.
-            string AVLicenceName = AVAll.GetType().InvokeMember("get_lic_name", System.Reflection.BindingFlags.GetProperty, null, AVAll, null).ToString();
+            string AVLicenceName = AVLicentieManager.GetType().InvokeMember("get_lic_name", System.Reflection.BindingFlags.GetProperty, null, AVLicentieManager, null).ToString();
             AvLogout();
             return AVLicenceName;
         }
@@ -210,10 +210,10 @@ namespace AlviVex
             if (AVDagboekBladzijde == null) { return null; }
             DataTable dtDagboekBladzijde = new DataTable();
             dtDagboekBladzijde.Columns.Add("DJ_CODE", System.Type.GetType("System.String"));
-            DataColumn colDAY_NAME = new DataColumn("PAGE_NR", System.Type.GetType("System.String"));
-            dtDagboekBladzijde.Columns.Add(colDAY_NAME);
-            DataColumn colDAY_DESC = new DataColumn("HDR_DESC", System.Type.GetType("System.String"));
-            dtDagboekBladzijde.Columns.Add(colDAY_DESC);
+            DataColumn colPAGE_NR = new DataColumn("PAGE_NR", System.Type.GetType("System.String"));
+            dtDagboekBladzijde.Columns.Add(colPAGE_NR);
+            DataColumn colHDR_DESC = new DataColumn("HDR_DESC", System.Type.GetType("System.String"));
+            dtDagboekBladzijde.Columns.Add(colHDR_DESC);
             Boolean bNext = false;
             try
             {
@@ -378,7 +378,7 @@ namespace AlviVex
 
             try
             {
-                retValue = (object)BusObj.GetType().InvokeMember("get_field", System.Reflection.BindingFlags.InvokeMethod, null, BusObj, new object[] { fieldname });
+                retValue = BusObj.GetType().InvokeMember("get_field", System.Reflection.BindingFlags.InvokeMethod, null, BusObj, new object[] { fieldname });
             }
             catch
             {
@@ -399,8 +399,8 @@ namespace AlviVex
         {
             try
             {
-                Boolean bOpenOK = (Boolean)BusObj.GetType().InvokeMember("set_field", System.Reflection.BindingFlags.InvokeMethod, null, BusObj, new object[2] { fieldname, oValue });
-                if (!bOpenOK) { return false; }
+                Boolean bSetOK = (Boolean)BusObj.GetType().InvokeMember("set_field", System.Reflection.BindingFlags.InvokeMethod, null, BusObj, new object[2] { fieldname, oValue });
+                if (!bSetOK) { return false; }
             }
             catch { return false; }
             return true;
@@ -474,7 +474,7 @@ namespace AlviVex
                 }
                 else
                 {
-                    string VraagLaatsteMelding = (string)Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
+                    string VraagLaatsteMelding = Program.AVApplicatie.GetType().InvokeMember("msg_last", System.Reflection.BindingFlags.GetProperty, null, Program.AVApplicatie, null).ToString();
                     if (Program.ShowDebugMessages) { Program.DebugMessages.Add("AvOpen, foutmelding: " + VraagLaatsteMelding); }
                     if (Program.ShowMessageBoxes) { ScriptaMessageBoxNew.Show(VraagLaatsteMelding, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a"); }
                     // Only the password is cleared after a failed login, so the next attempt
