@@ -55,9 +55,9 @@ namespace AlviVex
                         {
                             try
                             {
-                                Form NieuwType = (Form)TabControl.SelectedTab.Controls[i];
-                                NieuwType.WindowState = FormWindowState.Maximized;
-                                NieuwType.Visible = true;
+                                Form Formulier = (Form)TabControl.SelectedTab.Controls[i];
+                                Formulier.WindowState = FormWindowState.Maximized;
+                                Formulier.Visible = true;
                                 break;
                             }
                             catch { }

@@ -54,9 +54,7 @@ namespace AlviVex
             }
 
             string KolomNaam = dgvSelect.Columns[e.ColumnIndex].Name;
-            int VooraanRegel = -1;
-
-            VooraanRegel = e.RowIndex;
+            int GekozenRegel = e.RowIndex;
 
             pubFirstDisplayScrollingRowIndex = dgvSelect.FirstDisplayedScrollingRowIndex;
 
@@ -65,7 +63,7 @@ namespace AlviVex
             {
                 Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, false);
             }
-            RegelNummerGemarkeerd = VooraanRegel;
+            RegelNummerGemarkeerd = GekozenRegel;
             Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, true);
 
             if (KolomNaam == "knBewerk")
@@ -77,7 +75,7 @@ namespace AlviVex
                 // zet een regel als beginbalansrecord
                 await ScriptaMySql.RunSQLAsync("Update " + Program.ApplicatiePrefix + Program.VestigingString + @"AVWAflettering  set " +
                     @"AVWBeginBalans = true where  AVWRecordID  = '" +
-                    SqlTekst(dgvSelect.Rows[VooraanRegel].Cells["AVWRecordID"].Value.ToString()) + "'");
+                    SqlTekst(dgvSelect.Rows[GekozenRegel].Cells["AVWRecordID"].Value.ToString()) + "'");
                 // The refill drops the row when begin-balance rows are hidden and updates the
                 // begin-balance total.
                 await vulDGVAsync();
@@ -175,7 +173,7 @@ namespace AlviVex
             }
             // This total covers all begin-balance rows of the administration and account, whatever
             // the filters show.
-            tbBeginBalans.Text = Convert.ToDouble(await BerekenSaldoBeginBalans()).ToString("n2");
+            tbBeginBalans.Text = (await BerekenSaldoBeginBalans()).ToString("n2");
         }
 
         private async void knInlezenAVW_Click(object sender, EventArgs e)
@@ -242,7 +240,7 @@ namespace AlviVex
             }
             // Allows for double rounding when summing amounts. A remainder of 0.005 passes, while
             // 0.02 stops the match.
-            if (Math.Abs(Convert.ToDouble(Saldo)) > 0.01)
+            if (Math.Abs(Saldo) > 0.01)
             {
                 ScriptaMessageBoxNew.Show("Het totaal van de geselecteerde regels moet 0 zijn, is nu " + Saldo.ToString("n2") +" bewerking afgebroken" );
                 return;

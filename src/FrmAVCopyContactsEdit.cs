@@ -162,10 +162,9 @@ namespace AlviVex
             }
 
             this.Cursor = Cursors.WaitCursor;
-            var resultaat = mcbObjects.SelectedValue.ToString();
-            IngelezenObject = resultaat;
+            IngelezenObject = mcbObjects.SelectedValue.ToString();
             // The same call serves debtors, creditors and articles, chosen by the object code.
-            var Contacten = await clAVAdmin.AVKopieerDebiteuren(mcbAdminVan.SelectedValue.ToString(), resultaat);
+            var Contacten = await clAVAdmin.AVKopieerDebiteuren(mcbAdminVan.SelectedValue.ToString(), IngelezenObject);
 
             //Bestaande velden blijven behouden, hieronder worden een paar extra velden opgevoerd ten behoeve van het beheer
             Contacten.Columns.Add("Overnemen", typeof(bool));

@@ -16,14 +16,14 @@ namespace AlviVex
 
 		private async void FrmAVTest_Shown(object sender, EventArgs e)
 		{
-			DataTable value = await clAVApplication.AdministratieLijst();
+			DataTable dtAdministraties = await clAVApplication.AdministratieLijst();
 			// Each row gives a column, its header and its width.
-			var mka = new[,]
+			var Kolommen = new[,]
 			{
 				{"ADM_CODE","Code","50"},
 				{"ADM_DESC","Description","250"}
 			};
-			await Formulieren.MaakMcbAsync(this, tbAdministratie, value, "mcbAdministraties", mka, "ADM_CODE",
+			await Formulieren.MaakMcbAsync(this, tbAdministratie, dtAdministraties, "mcbAdministraties", Kolommen, "ADM_CODE",
 				"ADM_CODE", ttZendatix);
 			// The name must match the one given to MaakMcbAsync; the field then holds the combo
 			// built there.

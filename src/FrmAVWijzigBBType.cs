@@ -23,14 +23,14 @@ namespace AlviVex
 			frm.ShowDialog();
 			frm.Dispose();
 			var dt = await clAVApplication.AdministratieLijst();
-			var mka =
+			var Kolommen =
 				new[,]
 				{
 					{"ADM_CODE", "CODE", "50"},
 					{"ADM_DESC", "Omschrijving", "250"},
 					{"ADM_DIR", "Locatie", "250"}
 				};
-			Formulieren.MaakMcb(this, tbAdministratie, dt, "mcbAdministratie", mka, "ADM_CODE",
+			Formulieren.MaakMcb(this, tbAdministratie, dt, "mcbAdministratie", Kolommen, "ADM_CODE",
 				"ADM_DESC", ttZendatix);
 			mcbAdministratie = (MultiColumnComboBox) Controls.Find("mcbAdministratie", true).FirstOrDefault();
 		}
